@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Security.Permissions;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Xml.Serialization;
+using Microsoft.SharePoint;
+using Microsoft.SharePoint.Security;
+using Microsoft.SharePoint.WebControls;
+
+
+namespace RenveNex.OrgCatagory
+{
+    [ToolboxItemAttribute(false)]
+    public partial class OrgCatagory : WebPart
+    {
+        public override EditorPartCollection CreateEditorParts()
+        {
+            var editors = new List<EditorPart>();
+
+            Code.WPEdit editor = new Code.WPEdit();
+            editor.ID = this.ID + "_sampleEditorPart";
+            editor.Title = "انتخاب ستون های خواسته شده";
+            editors.Add(editor);
+            return new EditorPartCollection(base.CreateEditorParts(), editors);
+        }
+        public OrgCatagory()
+        {
+        }
+        public String _SiteUrl { get; set; }
+        public String _ListName { get; set; }
+        public String _PersonalList { get; set; }
+        public String _Page { get; set; }
+
+        public String _DispLink { get; set; }
+        public String _FieldName { get; set; }
+        public String _DispLink1 { get; set; }
+        public String _FieldName1 { get; set; }
+        public String _DispLink2 { get; set; }
+        public String _FieldName2 { get; set; }
+        /// <summary>
+        /// On Init
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnInit(EventArgs e)
+
+        {
+            base.OnInit(e);
+            this.InitializeControl();
+        }
+
+        public string subchild1(SPList PeopleOrgList, string ItemID, List<SPListItem> SpColor)
+        {
+            string ab = "";
+            SPQuery Query = new SPQuery();
+            SPQuery Query2 = null;
+            Query.Query = "<Where><And><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + ItemID + "</Value></Eq><Neq><FieldRef Name='Status' /><Value Type='Text'>غیرفعال</Value></Neq></And></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
+            SPListItemCollection collectionitm = PeopleOrgList.GetItems(Query);
+            SPListItemCollection collectionchild = null;
+            string _ColumnElement1 = "";
+            string classname = "";
+            string _ColumnElement1v = "";
+
+
+            string SpColorValue = "";
+            string _Unit = "";
+
+            foreach (SPListItem itm in collectionitm)
+            {
+                classname = itm["Classname"] != null ? ("'className' : '" + itm["Classname"].ToString() + "',") : "";
+                _ColumnElement1 = itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png";
+                _ColumnElement1v = itm["Post"] != null ? itm["Post"].ToString() : "";
+                _Unit = itm["Unit"] != null ? itm["Unit"].ToString() : "";
+                try
+                {
+                    SpColorValue = SpColor.FirstOrDefault(m => _Unit.Contains(m.Title))["Color"].ToString();
+                }
+                catch { }
+
+                Query2 = new SPQuery();
+                Query2.Query = "<Where><And><Neq><FieldRef Name='Status' /><Value Type='Text'>غیرفعال</Value></Neq><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + itm.ID + "</Value></Eq></And></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
+                collectionchild = PeopleOrgList.GetItems(Query2);
+                if (collectionchild.Count != 0)
+                {
+                    ab += "{'name': '" + _ColumnElement1v + "','title': '" + itm.Title + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColor) + "]},";
+                }
+                else
+                {
+                    ab += "{'name': '" + _ColumnElement1v + "','title': '" + itm.Title + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "},";
+                }
+            }
+            return ab;
+
+        }
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+            try
+            {
+                if (!Page.IsPostBack)
+                {
+
+                    Literal2.Text = @"<table width='100%' class='tdpersonalinfo'><tr><td class='HuPic' style='width:100px'><img class='talvarex-item-template Personilinfov' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'></td><td td class='tdtop' style='vertical-align:top'><table width='100%'><tr><td class='THuTitle'>اسم:</td><td class='HuTitle'></td><td class='Tphone'>واحد سازمانی:</td><td class='Hunit'></td></tr><tr><td class='Temail'>آدرس ایمیل:</td><td class='Hemail'></td><td class='TPost'>پست سازمانی:</td><td class='HPost'></td></tr><tr><td class='Tphone'>تلفن داخلی:</td><td class='Hphone'></td><td class='TCode'>کد موقعیت:</td><td class='HCode'></td></tr></table></td></tr></table>";
+                    using (SPSite site = new SPSite(_SiteUrl))
+                    {
+                        using (SPWeb webl = site.OpenWeb())
+                        {
+                            SPList SpColorlist = webl.GetList(webl.Url + "/Lists/ChartColor/");
+                            List<SPListItem> SpColorItems = (from SPListItem item in SpColorlist.GetItems()
+                                                             select item).ToList();
+
+                            string ab = "<script>'use strict';(function($){  $(function() {    var datascource = {";
+                            SPList PeopleOrgList = webl.Lists[new Guid(_ListName)];
+
+                            List<SPListItem> PersonalItems = (from SPListItem item in PeopleOrgList.GetItems()
+                                                              select item).ToList();
+                            var groubUnitList = PersonalItems.GroupBy(item => item["Unit"] != null ? item["Unit"].ToString() : "بدون عنوان").ToList();
+                            Ddrunit.Items.Add("--انتخاب نمایید--");
+                            foreach (var getUnit in groubUnitList)
+                            {
+                                Ddrunit.Items.Add(getUnit.Key);
+                            }
+                            SPQuery Query = new SPQuery();
+                            SPQuery Query2 = null;
+                            Query.Query = "<Where><And><Neq><FieldRef Name='Status' /><Value Type='Text'>غیرفعال</Value></Neq><IsNull><FieldRef Name='Child' /></IsNull></And></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
+                            SPListItemCollection collectionitm = PeopleOrgList.GetItems(Query);
+                            SPListItemCollection collectionchild = null;
+                            string _ColumnElement1 = "";
+                            string classname = "";
+                            string _ColumnElement1v = "";
+
+                            string SpColorValue = "";
+                            string _Unit = "";
+                            foreach (SPListItem itm in collectionitm)
+                            {
+                                Query2 = new SPQuery();
+                                Query2.Query = "<Where><And><Neq><FieldRef Name='Status' /><Value Type='Text'>غیرفعال</Value></Neq><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + itm.ID + "</Value></Eq></And></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
+                                collectionchild = PeopleOrgList.GetItems(Query2);
+
+                                classname = itm["Classname"] != null ? ("'className' : '" + itm["Classname"].ToString() + "',") : "";
+                                _ColumnElement1 = itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png";
+                                _ColumnElement1v = itm["Post"] != null ? itm["Post"].ToString() : "";
+                                _Unit = itm["Unit"] != null ? itm["Unit"].ToString() : "";
+                                try
+                                {
+                                    SpColorValue = SpColorItems.FirstOrDefault(m => _Unit.Contains(m.Title))["Color"].ToString();
+                                }
+                                catch { }
+                                if (collectionchild.Count != 0)
+                                {
+                                    ab += "'name': '" + _ColumnElement1v + "','title': '" + itm.Title + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColorItems) + "]";
+                                }
+                                else
+                                {
+                                    ab += "'name': '" + _ColumnElement1v + "','title': '" + itm.Title + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "";
+                                }
+                            }
+
+
+
+
+                            ab += " };var oc = $('#chart-container').orgchart({      'data' : datascource,      'nodeContent': 'title'    }); $(\".nodes\").find(\"tr\").find(\".bottomEdge\").click() });})(jQuery);</script>";
+
+
+                            Literal1.Text = ab;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Literal5.Text = "varand: " + ex.Message;
+            }
+        }
+
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (SPSite webSite = new SPSite(_SiteUrl))
+                {
+                    using (SPWeb webSPWeb = webSite.OpenWeb())
+                    {
+                        SPList UsersList = webSPWeb.Lists[new Guid(_ListName)];
+                        SPListItem itm = UsersList.GetItemById(Convert.ToInt32(TextBox1.Text));
+                        string _ColumnElement1 = itm["Icon"] != null ? ("<img class='talvarex-item-template Personilinfov' src='" + itm["Icon"].ToString() + "' />") : "<img class='talvarex-item-template Personilinfov' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
+                        string _ColumnElement5 = itm["Unit"] != null ? itm["Unit"].ToString() : "";
+                        string _ColumnElement6 = itm["Email"] != null ? itm["Email"].ToString() : "";
+                        string _ColumnElement7 = itm["Phone"] != null ? itm["Phone"].ToString() : "";
+                        string _ColumnElement8 = itm["Mobile"] != null ? itm["Mobile"].ToString() : "";
+                        string _ColumnElement9 = itm["Post"] != null ? itm["Post"].ToString() : "";
+                        string _ColumnElement10 = itm["DepCode"] != null ? itm["DepCode"].ToString() : "";
+                        string _ColumnElement11v = "";
+                        string _ColumnElement21v = "";
+                        string _ColumnElem = "";
+
+                        if (!string.IsNullOrEmpty(_FieldName))
+                        {
+                            _ColumnElement11v = itm[_FieldName] != null ? itm[_FieldName].ToString() : "";
+                        }
+                        if (!string.IsNullOrEmpty(_FieldName1))
+                        {
+                            _ColumnElement21v = itm[_FieldName1] != null ? itm[_FieldName1].ToString() : "";
+                        }
+                        if (!string.IsNullOrEmpty(_FieldName2))
+                        {
+                            _ColumnElem = itm[_FieldName2] != null ? itm[_FieldName2].ToString() : "";
+                        }
+                        string leave = !string.IsNullOrEmpty(itm.Title) ? "<div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + _DispLink2 + _ColumnElem + "' >خروج</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + _DispLink1 + _ColumnElement21v + "' >انتقال</a></div>" : "<div style='padding:3px;text-align: center;float:left'><a Target='_blank' class='btnW3scioll' href='" + _DispLink + _ColumnElement11v + "' >جذب</a></div>";
+
+                        Literal2.Text = "" +
+                            "<table width='100%' class='tdpersonalinfo'><tr><td class='HuPic'  style='width:100px'>" + _ColumnElement1 + "</td><td class='tdtop' style='vertical-align:top'><table width='100%'><tr><td class='THuTitle'>اسم:</td><td class='HuTitle' style='width:35%'>" +
+                            itm.Title + "</td><td class='Tphone'>واحد سازمانی:</td><td class='Hunit'  style='width:35%'>" + _ColumnElement5 + "</td></tr><tr><td class='Temail'>آدرس ایمیل:</td><td class='Hemail'>" + _ColumnElement6 + "</td><td class='TPost'>پست سازمانی:</td><td class='HPost'>" + _ColumnElement9 + "</td></tr><tr><td class='Tphone'>تلفن داخلی:</td><td class='Hphone'>" + _ColumnElement7 + "</td><td class='TCode'>کد موقعیت:</td><td class='HCode'>" + _ColumnElement10 + "</td></tr><tr><td  class='tdheightbtn' colspan='4'><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + _Page + itm.ID + "' >مشاهده</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + _PersonalList + itm.ID + "' >ویرایش</a></div> " + leave + "</td></tr></table></td></tr></table>";
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Literal2.Text = "<div style='display:none'>" + ex.Message + "</div>";
+            }
+        }
+
+        protected void Ddrunit_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Literal3.Text = "";
+            panelfilterpart.Visible = false;
+            if (!string.IsNullOrEmpty(Ddrunit.SelectedValue) && Ddrunit.SelectedValue != "--انتخاب نمایید--")
+            {
+                panelfilterpart.Visible = true;
+                SPList PeopleOrgList = SPContext.Current.Web.Lists[new Guid(_ListName)];
+                SPQuery Query = new SPQuery();
+                Query.Query = "<Where><Eq><FieldRef Name='Unit'  /><Value Type='Text'>" + System.Security.SecurityElement.Escape(Ddrunit.SelectedValue) + "</Value></Eq></Where><OrderBy><FieldRef Name='Title' Ascending='FALSE' /></OrderBy>";
+                List<SPListItem> collectionitm = (from SPListItem item in PeopleOrgList.GetItems(Query)
+                                                  select item).ToList();
+                foreach (SPListItem itm in collectionitm)
+                {
+
+                    string _ColumnElement1 = itm["Icon"] != null ? ("<img class='PhotoShow' src='" + itm["Icon"].ToString() + "' />") : "<img class='PhotoShow' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
+                    string _ColumnElement5 = itm["Unit"] != null ? itm["Unit"].ToString() : "";
+                    string _ColumnElement6 = itm["Email"] != null ? itm["Email"].ToString() : "";
+                    string _ColumnElement7 = itm["Phone"] != null ? itm["Phone"].ToString() : "";
+                    string _ColumnElement8 = itm["Mobile"] != null ? itm["Mobile"].ToString() : "";
+                    string _ColumnElement9 = itm["Post"] != null ? itm["Post"].ToString() : "";
+                    Literal3.Text += "" +
+                        "<tr class='hoveritem'><td style='display:none'></td><td class='Newsicontd' style='width: 20px;padding: 0px 5px;;text-align:center;'>" + _ColumnElement1 + "</td><td class='ms-vb NewsTitletd' style='padding-left:10px;vertical-align: middle;'><div style='cursor: pointer;' class='tsdviclick' onclick=\"ShowItems('" + itm.ID + "','0')\">" + itm.Title + "</div></td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement5 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement9 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement6 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement7 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement8 + "</td></tr>";
+
+                }
+            }
+
+        }
+    }
+}
