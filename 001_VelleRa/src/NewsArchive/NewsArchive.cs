@@ -9,7 +9,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Microsoft.SharePoint;
-using Microsoft.SharePoint.Security;
 using Microsoft.SharePoint.WebControls;
 
 using System.Web.UI.HtmlControls;

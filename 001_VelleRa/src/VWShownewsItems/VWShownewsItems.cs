@@ -11,7 +11,6 @@ using VelleRa.VWShownewsItems.Code;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using Microsoft.SharePoint.Administration;
 using Microsoft.SharePoint.WebControls;
 using Microsoft.SharePoint.Utilities;
 using System.Data;

@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Microsoft.SharePoint;
-using Microsoft.SharePoint.Administration;
 using Microsoft.SharePoint.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Serialization;
 using System.Web.UI.WebControls;
 using System.Web.UI;
-using Microsoft.SharePoint.Client;
 using RenveNex.EdgeChart.Code;
 using System.Collections.Generic;
 using Microsoft.SharePoint.Utilities;
@@ -21,7 +19,6 @@ using System.Security.Cryptography.X509Certificates;
 
 
 using System.Linq;
-using Microsoft.SharePoint.Taxonomy;
 
 
 

@@ -1,6 +1,4 @@
 using Microsoft.SharePoint;
-using Microsoft.SharePoint.Client;
-using Microsoft.SharePoint.Taxonomy;
 using Microsoft.SharePoint.Utilities;
 using Microsoft.SharePoint.WebControls;
 

@@ -5,8 +5,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Microsoft.SharePoint;
-using Microsoft.SharePoint.Administration;
-using Microsoft.SharePoint.Navigation;
 namespace RenveNex.OrgCatagory
 {
     public partial class OrgCatagory

@@ -10,7 +10,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Serialization;
 using Microsoft.SharePoint;
-using Microsoft.SharePoint.Security;
 using Microsoft.SharePoint.WebControls;
 
 
