@@ -37,9 +37,13 @@ namespace VelleRa.NewsArchive
             EditorPartCollection customEditorParts = new EditorPartCollection(originalEditorParts, editors);
             return customEditorParts;
         }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _SiteUrl { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _ListName { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _DispNews { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _queryNews { get; set; }
         /// <summary>
         /// The properties above are filled by the editor panel. Page_Load reads all four of them

@@ -25,14 +25,19 @@ namespace VelleRa.NewsDetailsList
             return new EditorPartCollection(base.CreateEditorParts(), editorParts);
         }
 
+        [Personalizable(PersonalizationScope.Shared)]
         public string _SiteUrl { get; set; }
 
+        [Personalizable(PersonalizationScope.Shared)]
         public string _ListName { get; set; }
 
+        [Personalizable(PersonalizationScope.Shared)]
         public string _DnispUrl { get; set; }
 
+        [Personalizable(PersonalizationScope.Shared)]
         public string _AttachLink { get; set; }
 
+        [Personalizable(PersonalizationScope.Shared)]
         public string _PListName { get; set; }
 
         public NewsDetailsList()

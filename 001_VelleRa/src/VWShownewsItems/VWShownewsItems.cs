@@ -38,9 +38,13 @@ namespace VelleRa.VWShownewsItems
             return new EditorPartCollection(base.CreateEditorParts(), editors);
         }
 
+        [Personalizable(PersonalizationScope.Shared)]
         public string _SiteUrl { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _ListName { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _DispNews { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _queryNews { get; set; }
         #endregion
 

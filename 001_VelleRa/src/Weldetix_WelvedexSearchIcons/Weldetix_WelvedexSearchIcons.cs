@@ -46,7 +46,9 @@ namespace VelleRa.Weldetix_WelvedexSearchIcons
 
             return customEditorParts;
         }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _SiteUrl { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _ListName { get; set; }
 
         protected override void OnInit(EventArgs e)

@@ -17,8 +17,11 @@ namespace RenveNex.DocCodeChart
     [ToolboxItemAttribute(false)]
     public partial class DocCodeChart : WebPart
     {
+        [Personalizable(PersonalizationScope.Shared)]
         public string _SiteUrl { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _ListName { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _PersonalList { get; set; }
 
         public override EditorPartCollection CreateEditorParts()

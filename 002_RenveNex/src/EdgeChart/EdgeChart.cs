@@ -68,9 +68,12 @@ namespace RenveNex.EdgeChart
 
 
 
+        [Personalizable(PersonalizationScope.Shared)]
         public string _SiteUrl { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public string _ListName { get; set; }
 
+       [Personalizable(PersonalizationScope.Shared)]
        public string _PersonalList { get; set; }
 
         public EdgeChart()

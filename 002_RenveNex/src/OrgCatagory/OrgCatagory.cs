@@ -31,16 +31,26 @@ namespace RenveNex.OrgCatagory
         public OrgCatagory()
         {
         }
+        [Personalizable(PersonalizationScope.Shared)]
         public String _SiteUrl { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public String _ListName { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public String _PersonalList { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public String _Page { get; set; }
 
+        [Personalizable(PersonalizationScope.Shared)]
         public String _DispLink { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public String _FieldName { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public String _DispLink1 { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public String _FieldName1 { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public String _DispLink2 { get; set; }
+        [Personalizable(PersonalizationScope.Shared)]
         public String _FieldName2 { get; set; }
         /// <summary>
         /// On Init
