@@ -69,7 +69,7 @@ namespace Microsoft.SharePoint
     /// <summary>The site's one web: its address, lists and users.</summary>
     public class SPWeb : IDisposable
     {
-        public SPWeb(SPSite site)
+        internal SPWeb(SPSite site)
         {
             Site = site;
             Lists = site.Data.Elements("List").ToDictionary(l => (Guid)l.Attribute("ID"), l => new SPList(this, l));
@@ -109,7 +109,7 @@ namespace Microsoft.SharePoint
 
     public class SPUser
     {
-        public SPUser(int id)
+        internal SPUser(int id)
         {
             ID = id;
         }
