@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Chrome;
 using Xunit;
 
 namespace WebParts.Tests
@@ -34,6 +36,26 @@ namespace WebParts.Tests
                 "<td class='bodyegde'>دستورالعمل توسعه نرم افزار</td>", "1403/01/13", "DOC-101", "href='/Documents/dev-guide.pdf'",
                 "<td class='bodyegde'>روش اجرایی تست</td>", "1403/03/26", "DOC-102</td><td class='bodyegde'></td>");
             Assert.DoesNotContain("DOC-201", page);
+        }
+
+        [Fact]
+        public void DocCodeChartNodeClickInTheBrowserListsItsDocuments()
+        {
+            using (ChromeDriver browser = site.Open("DocCodeChart.aspx"))
+            {
+                IWebElement top = Node(browser, "مدیریت عامل");
+                Assert.EndsWith("/Reports/Kpi.aspx", top.FindElement(By.CssSelector("a.btnclassright")).GetAttribute("href"));
+                Assert.EndsWith("/Icons/office.png", top.FindElement(By.CssSelector("img.imgicond")).GetAttribute("src"));
+                Assert.Empty(browser.FindElement(By.ClassName("showt")).GetAttribute("value"));
+                Node(browser, "معاونت فنی").FindElement(By.ClassName("title")).Click();
+                Site.Shows(browser, "DOC-101");
+                Assert.Contains("<td>معاونت فنی</td><td> &lt; </td><td>مدیریت عامل</td>", browser.PageSource);
+            }
+        }
+
+        static IWebElement Node(IWebDriver browser, string title)
+        {
+            return browser.FindElement(By.XPath("//div[contains(@class,'node')][div[@class='title'][normalize-space()='" + title + "']]"));
         }
 
         [Fact]
@@ -74,6 +96,19 @@ namespace WebParts.Tests
                 "'children': [{'name': 'کارشناس نرم افزار','title': '',", "'varand':'4'",
                 "{'name': 'معاون مالی','title': 'نازنین موسوی'", "'bgColor':'#70ad47'",
                 "<option value=\"--انتخاب نمایید--\">", "<option value=\"مدیریت\">", "<option value=\"معاونت فنی\">", "<option value=\"معاونت مالی\">");
+        }
+
+        [Fact]
+        public void OrgChartNodeInTheBrowserCarriesItsUnitColourAndOpensTheCard()
+        {
+            using (ChromeDriver browser = site.Open("OrgCatagory.aspx"))
+            {
+                IWebElement node = Node(browser, "معاون مالی");
+                Assert.Equal("rgba(112, 173, 71, 1)", node.GetCssValue("background-color"));
+                Assert.DoesNotContain("mousavi@example.com", browser.PageSource);
+                node.Click();
+                Site.Shows(browser, "<td class=\"Hemail\">mousavi@example.com</td>");
+            }
         }
 
         [Fact]

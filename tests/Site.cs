@@ -8,6 +8,8 @@ using System.Net.Http;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Chrome;
 using Xunit;
 
 namespace WebParts.Tests
@@ -69,6 +71,23 @@ namespace WebParts.Tests
             for (int i = 0; i < values.Length; i++)
                 fields["ctl00$Main$" + part + "$TextBox" + (i + 1)] = values[i];
             return Post(part + ".aspx", Get(part + ".aspx"), fields);
+        }
+
+        /// <summary>Opens the page in headless Chromium (Debian's chromium and chromium-driver).</summary>
+        public ChromeDriver Open(string path)
+        {
+            ChromeOptions options = new ChromeOptions { BinaryLocation = "/usr/bin/chromium" };
+            options.AddArguments("--headless", "--no-sandbox", "--disable-gpu", "--disable-background-networking", "--disable-component-update", "--disable-sync");
+            ChromeDriver browser = new ChromeDriver(ChromeDriverService.CreateDefaultService("/usr/bin"), options);
+            browser.Navigate().GoToUrl(url + path);
+            return browser;
+        }
+
+        /// <summary>Waits up to ten seconds for the browser's page to hold the text.</summary>
+        public static void Shows(IWebDriver browser, string text)
+        {
+            for (DateTime deadline = DateTime.Now.AddSeconds(10); !browser.PageSource.Contains(text); Thread.Sleep(200))
+                Assert.True(DateTime.Now < deadline, "not shown: " + text);
         }
 
         string Send(HttpRequestMessage request, string user)
