@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Chrome;
 using Xunit;
 
 namespace WebParts.Tests
@@ -45,6 +48,34 @@ namespace WebParts.Tests
                 "IsDisp=2' class='vs-infotagas'>برگزاری همایش سالانه", "IsDisp=1' class='vs-infotagas'>افتتاح ساختمان جدید",
                 "IsDisp=3' class='vs-infotagas'>جلسه هیئت مدیره", "IsDisp=4' class='vs-infotagas'>اطلاعیه تعطیلی");
             Assert.DoesNotContain("hall.jpg", page);
+        }
+
+        [Fact]
+        public void SlideshowShowsOnePhotoAtATimeWrappingRoundAndOpensItsDialog()
+        {
+            using (ChromeDriver browser = site.Open(Details + "1"))
+            {
+                IWebElement[] slides = browser.FindElements(By.ClassName("mySlides")).ToArray();
+                Assert.Equal(new[] { true, false }, slides.Select(slide => slide.Displayed));
+                browser.FindElement(By.ClassName("next")).Click();
+                Assert.Equal(new[] { false, true }, slides.Select(slide => slide.Displayed));
+                browser.FindElement(By.ClassName("next")).Click();
+                Assert.True(slides[0].Displayed);
+                browser.FindElement(By.ClassName("prev")).Click();
+                Assert.True(slides[1].Displayed);
+                slides[1].FindElement(By.TagName("img")).Click();
+                Assert.Equal(2, browser.WindowHandles.Count);
+            }
+        }
+
+        [Fact]
+        public void SlideshowOfNewsWithoutPhotosDoesNothing()
+        {
+            using (ChromeDriver browser = site.Open(Details + "3"))
+            {
+                Assert.Empty(browser.FindElements(By.ClassName("mySlides")));
+                browser.ExecuteScript("plusSlides(1)");
+            }
         }
 
         [Fact]
