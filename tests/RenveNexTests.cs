@@ -64,7 +64,7 @@ namespace WebParts.Tests
             Site.InOrder(site.Get("EdgeChart.aspx"),
                 "var datascource = {'name': 'مدیریت عامل','ItemID': '1','title': 'مدیریت'", "'children': [{'name': 'معاونت مالی'",
                 "{'name': 'معاونت فنی','title': 'فنی','ItemID': '2','className' : 'tech'", "'children': [{'name': 'واحد نرم افزار'",
-                "$('#chart-container').orgchart(");
+                "'varand':'واحد نرم افزار'},]},] };var oc = $('#chart-container').orgchart(");
         }
 
         [Fact]
@@ -94,6 +94,7 @@ namespace WebParts.Tests
                 "var datascource = {'name': 'مدیرعامل','title': 'رضا احمدی','Imagepic':'/Icons/person1.png','varand':'1','bgColor':'#c00000'",
                 "'children': [{'name': 'معاون فنی','title': 'مریم کریمی'", "'varand':'2','bgColor':'#5b9bd5'",
                 "'children': [{'name': 'کارشناس نرم افزار','title': '',", "'varand':'4'",
+                "{'name': 'مشاور','title': 'Sean O\\u0027Brien'", "'bgColor':''",
                 "{'name': 'معاون مالی','title': 'نازنین موسوی'", "'bgColor':'#70ad47'",
                 "<option value=\"--انتخاب نمایید--\">", "<option value=\"مدیریت\">", "<option value=\"معاونت فنی\">", "<option value=\"معاونت مالی\">");
         }
@@ -121,6 +122,7 @@ namespace WebParts.Tests
                 "href='/Lists/People/DispForm.aspx?ID=2' >مشاهده", "href='/Lists/People/EditForm.aspx?ID=2' >ویرایش",
                 "href='/Lists/Exit/NewForm.aspx?Code=E-2' >خروج", "href='/Lists/Transfer/NewForm.aspx?Code=T-2' >انتقال");
             Assert.DoesNotContain(">جذب<", page);
+            Assert.Contains("<td class='HuTitle' style='width:35%'>Sean O&#39;Brien</td>", site.ShowItems("OrgCatagory", "6"));
         }
 
         [Fact]
@@ -131,6 +133,7 @@ namespace WebParts.Tests
                 "<table id=\"example\"",
                 "onclick=\"ShowItems('2','0')\">مریم کریمی</div>", "معاونت فنی", "معاون فنی", "karimi@example.com", "200", "09120000002",
                 "onclick=\"ShowItems('3','0')\">حسن رضایی</div>", "onclick=\"ShowItems('4','0')\"></div>", "</table>");
+            Assert.Contains("Sean O&#39;Brien</div>", site.Post("OrgCatagory.aspx", page, new Dictionary<string, string> { { "__EVENTTARGET", UnitList }, { UnitList, "دبیرخانه" } }));
         }
 
         [Fact]

@@ -109,17 +109,19 @@ namespace RenveNex.DocCodeChart
                         {
                             string chartitem = @"<script>'use strict';(function($){  $(function() {    var datascource = {";
                             // _ListName holds the list's GUID as text. A malformed value throws
-                            // here, and the empty catch below then leaves the chart blank.
+                            // here, and the catch below then puts the error in a hidden div.
                             SPList PeopleOrgList = oweb.Lists[new Guid(_ListName)];
                             SPQuery IDList = new SPQuery();
                             SPQuery IDList2 = null;
                             string _ImgUrl = "";
                             string unit = "";
                             string _Cls="";
-                            // Units with an empty Child lookup are the top of the chart. Their
-                            // fields are written straight into the datascource braces opened
-                            // above, not wrapped in objects of their own.
+                            // The unit with an empty Child lookup is the top of the chart, the
+                            // first by Orderby where there are several. Its fields are written
+                            // straight into the datascource braces opened above, not wrapped in
+                            // an object of its own.
                             IDList.Query = @"<Where><IsNull><FieldRef Name='Child' /></IsNull></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
+                            IDList.RowLimit = 1;
                             SPListItemCollection listitems = PeopleOrgList.GetItems(IDList);
                             SPListItemCollection PeopleGroups1 = null;
                             foreach (SPListItem item in listitems)
@@ -150,9 +152,9 @@ namespace RenveNex.DocCodeChart
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                Literal1.Text += "<div style='display:none'>" + HttpUtility.HtmlEncode(ex.Message) + "</div>";
             }
         }
         public string shamsiinadate(DateTime _date)

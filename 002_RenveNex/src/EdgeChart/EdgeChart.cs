@@ -193,13 +193,14 @@ namespace RenveNex.EdgeChart
                         string imgsrc = "";
                         string __title = "";
                         string Classname = "";
-                        // Top-level units are the items with an empty Child lookup. Each one is
-                        // appended to the same single object literal with no separator, so the
-                        // chart only builds correctly when exactly one such item exists.
+                        // The top-level unit is the item with an empty Child lookup, the first
+                        // by Orderby where there are several: its fields fill the single object
+                        // literal opened above.
                         query.Query = "<Where><IsNull><FieldRef Name='Child' /></IsNull></Where>" +
                           "<OrderBy>" +
                           "<FieldRef Name='Orderby' Ascending='TRUE' />" +
                           "</OrderBy>";
+                        query.RowLimit = 1;
                         SPListItemCollection PeopleOrgListItemCollection = PeopleOrgList.GetItems(query);
                         SPListItemCollection PeopleOrgListItemCollectionc = null;
                         foreach (SPListItem itemc in PeopleOrgListItemCollection)
@@ -276,7 +277,7 @@ namespace RenveNex.EdgeChart
         }
             catch (Exception Ex)
         {
-
+                Literal1.Text += "<div style='display:none'>" + HttpUtility.HtmlEncode(Ex.Message) + "</div>";
         }
     }
 

@@ -81,26 +81,26 @@ namespace RenveNex.OrgCatagory
 
             foreach (SPListItem itm in collectionitm)
             {
-                classname = itm["Classname"] != null ? ("'className' : '" + itm["Classname"].ToString() + "',") : "";
-                _ColumnElement1 = itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png";
-                _ColumnElement1v = itm["Post"] != null ? itm["Post"].ToString() : "";
+                classname = itm["Classname"] != null ? ("'className' : '" + HttpUtility.JavaScriptStringEncode(itm["Classname"].ToString()) + "',") : "";
+                _ColumnElement1 = HttpUtility.JavaScriptStringEncode(itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png");
+                _ColumnElement1v = HttpUtility.JavaScriptStringEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
                 _Unit = itm["Unit"] != null ? itm["Unit"].ToString() : "";
                 try
                 {
-                    SpColorValue = SpColor.FirstOrDefault(m => _Unit.Contains(m.Title))["Color"].ToString();
+                    SpColorValue = HttpUtility.JavaScriptStringEncode(SpColor.FirstOrDefault(m => _Unit.Contains(m.Title))["Color"].ToString());
                 }
-                catch { }
+                catch { SpColorValue = ""; }
 
                 Query2 = new SPQuery();
                 Query2.Query = "<Where><And><Neq><FieldRef Name='Status' /><Value Type='Text'>غیرفعال</Value></Neq><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + itm.ID + "</Value></Eq></And></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
                 collectionchild = PeopleOrgList.GetItems(Query2);
                 if (collectionchild.Count != 0)
                 {
-                    ab += "{'name': '" + _ColumnElement1v + "','title': '" + itm.Title + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColor) + "]},";
+                    ab += "{'name': '" + _ColumnElement1v + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColor) + "]},";
                 }
                 else
                 {
-                    ab += "{'name': '" + _ColumnElement1v + "','title': '" + itm.Title + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "},";
+                    ab += "{'name': '" + _ColumnElement1v + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "},";
                 }
             }
             return ab;
@@ -137,6 +137,8 @@ namespace RenveNex.OrgCatagory
                             SPQuery Query = new SPQuery();
                             SPQuery Query2 = null;
                             Query.Query = "<Where><And><Neq><FieldRef Name='Status' /><Value Type='Text'>غیرفعال</Value></Neq><IsNull><FieldRef Name='Child' /></IsNull></And></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
+                            // The chart has one top: the first active person with no parent.
+                            Query.RowLimit = 1;
                             SPListItemCollection collectionitm = PeopleOrgList.GetItems(Query);
                             SPListItemCollection collectionchild = null;
                             string _ColumnElement1 = "";
@@ -151,22 +153,22 @@ namespace RenveNex.OrgCatagory
                                 Query2.Query = "<Where><And><Neq><FieldRef Name='Status' /><Value Type='Text'>غیرفعال</Value></Neq><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + itm.ID + "</Value></Eq></And></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
                                 collectionchild = PeopleOrgList.GetItems(Query2);
 
-                                classname = itm["Classname"] != null ? ("'className' : '" + itm["Classname"].ToString() + "',") : "";
-                                _ColumnElement1 = itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png";
-                                _ColumnElement1v = itm["Post"] != null ? itm["Post"].ToString() : "";
+                                classname = itm["Classname"] != null ? ("'className' : '" + HttpUtility.JavaScriptStringEncode(itm["Classname"].ToString()) + "',") : "";
+                                _ColumnElement1 = HttpUtility.JavaScriptStringEncode(itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png");
+                                _ColumnElement1v = HttpUtility.JavaScriptStringEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
                                 _Unit = itm["Unit"] != null ? itm["Unit"].ToString() : "";
                                 try
                                 {
-                                    SpColorValue = SpColorItems.FirstOrDefault(m => _Unit.Contains(m.Title))["Color"].ToString();
+                                    SpColorValue = HttpUtility.JavaScriptStringEncode(SpColorItems.FirstOrDefault(m => _Unit.Contains(m.Title))["Color"].ToString());
                                 }
-                                catch { }
+                                catch { SpColorValue = ""; }
                                 if (collectionchild.Count != 0)
                                 {
-                                    ab += "'name': '" + _ColumnElement1v + "','title': '" + itm.Title + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColorItems) + "]";
+                                    ab += "'name': '" + _ColumnElement1v + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColorItems) + "]";
                                 }
                                 else
                                 {
-                                    ab += "'name': '" + _ColumnElement1v + "','title': '" + itm.Title + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "";
+                                    ab += "'name': '" + _ColumnElement1v + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "";
                                 }
                             }
 
@@ -197,13 +199,13 @@ namespace RenveNex.OrgCatagory
                     {
                         SPList UsersList = webSPWeb.Lists[new Guid(_ListName)];
                         SPListItem itm = UsersList.GetItemById(Convert.ToInt32(TextBox1.Text));
-                        string _ColumnElement1 = itm["Icon"] != null ? ("<img class='talvarex-item-template Personilinfov' src='" + itm["Icon"].ToString() + "' />") : "<img class='talvarex-item-template Personilinfov' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
-                        string _ColumnElement5 = itm["Unit"] != null ? itm["Unit"].ToString() : "";
-                        string _ColumnElement6 = itm["Email"] != null ? itm["Email"].ToString() : "";
-                        string _ColumnElement7 = itm["Phone"] != null ? itm["Phone"].ToString() : "";
-                        string _ColumnElement8 = itm["Mobile"] != null ? itm["Mobile"].ToString() : "";
-                        string _ColumnElement9 = itm["Post"] != null ? itm["Post"].ToString() : "";
-                        string _ColumnElement10 = itm["DepCode"] != null ? itm["DepCode"].ToString() : "";
+                        string _ColumnElement1 = itm["Icon"] != null ? ("<img class='talvarex-item-template Personilinfov' src='" + HttpUtility.HtmlAttributeEncode(itm["Icon"].ToString()) + "' />") : "<img class='talvarex-item-template Personilinfov' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
+                        string _ColumnElement5 = HttpUtility.HtmlEncode(itm["Unit"] != null ? itm["Unit"].ToString() : "");
+                        string _ColumnElement6 = HttpUtility.HtmlEncode(itm["Email"] != null ? itm["Email"].ToString() : "");
+                        string _ColumnElement7 = HttpUtility.HtmlEncode(itm["Phone"] != null ? itm["Phone"].ToString() : "");
+                        string _ColumnElement8 = HttpUtility.HtmlEncode(itm["Mobile"] != null ? itm["Mobile"].ToString() : "");
+                        string _ColumnElement9 = HttpUtility.HtmlEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
+                        string _ColumnElement10 = HttpUtility.HtmlEncode(itm["DepCode"] != null ? itm["DepCode"].ToString() : "");
                         string _ColumnElement11v = "";
                         string _ColumnElement21v = "";
                         string _ColumnElem = "";
@@ -220,11 +222,11 @@ namespace RenveNex.OrgCatagory
                         {
                             _ColumnElem = itm[_FieldName2] != null ? itm[_FieldName2].ToString() : "";
                         }
-                        string leave = !string.IsNullOrEmpty(itm.Title) ? "<div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + _DispLink2 + _ColumnElem + "' >خروج</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + _DispLink1 + _ColumnElement21v + "' >انتقال</a></div>" : "<div style='padding:3px;text-align: center;float:left'><a Target='_blank' class='btnW3scioll' href='" + _DispLink + _ColumnElement11v + "' >جذب</a></div>";
+                        string leave = !string.IsNullOrEmpty(itm.Title) ? "<div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + HttpUtility.HtmlAttributeEncode(_DispLink2 + _ColumnElem) + "' >خروج</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + HttpUtility.HtmlAttributeEncode(_DispLink1 + _ColumnElement21v) + "' >انتقال</a></div>" : "<div style='padding:3px;text-align: center;float:left'><a Target='_blank' class='btnW3scioll' href='" + HttpUtility.HtmlAttributeEncode(_DispLink + _ColumnElement11v) + "' >جذب</a></div>";
 
                         Literal2.Text = "" +
                             "<table width='100%' class='tdpersonalinfo'><tr><td class='HuPic'  style='width:100px'>" + _ColumnElement1 + "</td><td class='tdtop' style='vertical-align:top'><table width='100%'><tr><td class='THuTitle'>اسم:</td><td class='HuTitle' style='width:35%'>" +
-                            itm.Title + "</td><td class='Tphone'>واحد سازمانی:</td><td class='Hunit'  style='width:35%'>" + _ColumnElement5 + "</td></tr><tr><td class='Temail'>آدرس ایمیل:</td><td class='Hemail'>" + _ColumnElement6 + "</td><td class='TPost'>پست سازمانی:</td><td class='HPost'>" + _ColumnElement9 + "</td></tr><tr><td class='Tphone'>تلفن داخلی:</td><td class='Hphone'>" + _ColumnElement7 + "</td><td class='TCode'>کد موقعیت:</td><td class='HCode'>" + _ColumnElement10 + "</td></tr><tr><td  class='tdheightbtn' colspan='4'><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + _Page + itm.ID + "' >مشاهده</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + _PersonalList + itm.ID + "' >ویرایش</a></div> " + leave + "</td></tr></table></td></tr></table>";
+                            HttpUtility.HtmlEncode(itm.Title) + "</td><td class='Tphone'>واحد سازمانی:</td><td class='Hunit'  style='width:35%'>" + _ColumnElement5 + "</td></tr><tr><td class='Temail'>آدرس ایمیل:</td><td class='Hemail'>" + _ColumnElement6 + "</td><td class='TPost'>پست سازمانی:</td><td class='HPost'>" + _ColumnElement9 + "</td></tr><tr><td class='Tphone'>تلفن داخلی:</td><td class='Hphone'>" + _ColumnElement7 + "</td><td class='TCode'>کد موقعیت:</td><td class='HCode'>" + _ColumnElement10 + "</td></tr><tr><td  class='tdheightbtn' colspan='4'><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + HttpUtility.HtmlAttributeEncode(_Page + itm.ID) + "' >مشاهده</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + HttpUtility.HtmlAttributeEncode(_PersonalList + itm.ID) + "' >ویرایش</a></div> " + leave + "</td></tr></table></td></tr></table>";
                     }
                 }
             }
@@ -249,14 +251,14 @@ namespace RenveNex.OrgCatagory
                 foreach (SPListItem itm in collectionitm)
                 {
 
-                    string _ColumnElement1 = itm["Icon"] != null ? ("<img class='PhotoShow' src='" + itm["Icon"].ToString() + "' />") : "<img class='PhotoShow' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
-                    string _ColumnElement5 = itm["Unit"] != null ? itm["Unit"].ToString() : "";
-                    string _ColumnElement6 = itm["Email"] != null ? itm["Email"].ToString() : "";
-                    string _ColumnElement7 = itm["Phone"] != null ? itm["Phone"].ToString() : "";
-                    string _ColumnElement8 = itm["Mobile"] != null ? itm["Mobile"].ToString() : "";
-                    string _ColumnElement9 = itm["Post"] != null ? itm["Post"].ToString() : "";
+                    string _ColumnElement1 = itm["Icon"] != null ? ("<img class='PhotoShow' src='" + HttpUtility.HtmlAttributeEncode(itm["Icon"].ToString()) + "' />") : "<img class='PhotoShow' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
+                    string _ColumnElement5 = HttpUtility.HtmlEncode(itm["Unit"] != null ? itm["Unit"].ToString() : "");
+                    string _ColumnElement6 = HttpUtility.HtmlEncode(itm["Email"] != null ? itm["Email"].ToString() : "");
+                    string _ColumnElement7 = HttpUtility.HtmlEncode(itm["Phone"] != null ? itm["Phone"].ToString() : "");
+                    string _ColumnElement8 = HttpUtility.HtmlEncode(itm["Mobile"] != null ? itm["Mobile"].ToString() : "");
+                    string _ColumnElement9 = HttpUtility.HtmlEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
                     Literal3.Text += "" +
-                        "<tr class='hoveritem'><td style='display:none'></td><td class='Newsicontd' style='width: 20px;padding: 0px 5px;;text-align:center;'>" + _ColumnElement1 + "</td><td class='ms-vb NewsTitletd' style='padding-left:10px;vertical-align: middle;'><div style='cursor: pointer;' class='tsdviclick' onclick=\"ShowItems('" + itm.ID + "','0')\">" + itm.Title + "</div></td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement5 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement9 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement6 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement7 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement8 + "</td></tr>";
+                        "<tr class='hoveritem'><td style='display:none'></td><td class='Newsicontd' style='width: 20px;padding: 0px 5px;;text-align:center;'>" + _ColumnElement1 + "</td><td class='ms-vb NewsTitletd' style='padding-left:10px;vertical-align: middle;'><div style='cursor: pointer;' class='tsdviclick' onclick=\"ShowItems('" + itm.ID + "','0')\">" + HttpUtility.HtmlEncode(itm.Title) + "</div></td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement5 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement9 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement6 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement7 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement8 + "</td></tr>";
 
                 }
             }

@@ -155,13 +155,6 @@ namespace RenveNex.OrgCatagory.Code
             this.Controls.Add(txtDispLink);
             this.Controls.Add(new LiteralControl("<br/>"));
 
-            this.Controls.Add(lblFieldName);
-            this.Controls.Add(txtFieldName);
-            this.Controls.Add(new LiteralControl("<br/>"));
-            this.Controls.Add(lblDispLink);
-            this.Controls.Add(txtDispLink);
-            this.Controls.Add(new LiteralControl("<br/>"));
-
             this.Controls.Add(lblFieldName1);
             this.Controls.Add(txtFieldName1);
             this.Controls.Add(new LiteralControl("<br/>"));
