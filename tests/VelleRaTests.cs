@@ -91,6 +91,14 @@ namespace WebParts.Tests
         }
 
         [Fact]
+        public void LikeCountsOnlyThisNewsAndRemovesOnlyTheUsersOwnId()
+        {
+            Dictionary<string, string> click = new Dictionary<string, string> { { "ctl00$Main$NewsDetailsList$btnclickonme", "می پسندم" } };
+            foreach (string[] step in new[] { new[] { "maryam", "2" }, new[] { "ali", "3" }, new[] { "ali", "2" }, new[] { "maryam", "1" } })
+                Assert.Contains("_LibCount\">" + step[1] + "<", site.Post(Details + "1", site.Get(Details + "1", step[0]), click, step[0]));
+        }
+
+        [Fact]
         public void IconGalleryShowsTilesByOrderAndTheirCategories()
         {
             Site.InOrder(site.Get("Weldetix_WelvedexSearchIcons.aspx"),
@@ -98,6 +106,7 @@ namespace WebParts.Tests
                 "<a target='_blank' href='http://office.localhost/'>", "<img height='50' src='http://localhost:8080/Icons/office.png'>", "اتوماسیون اداری<div style='display:none'>سامانه ها</div>",
                 "پست الکترونیک",
                 "<a target='_Self' href='/Lists/Leave/NewForm.aspx'>", "درخواست مرخصی<div style='display:none'>خدمات</div>",
+                "<a target='_Self' href='#'>", "به زودی",
                 "<a target='_self' href='/Phones.aspx'>", "تلفن های داخلی");
         }
 

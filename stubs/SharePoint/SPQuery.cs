@@ -64,6 +64,8 @@ namespace Microsoft.SharePoint
                     return !string.Equals(value, wanted, StringComparison.OrdinalIgnoreCase);
                 case "Contains":
                     return value != null && value.IndexOf(wanted, StringComparison.OrdinalIgnoreCase) >= 0;
+                case "BeginsWith":
+                    return value != null && value.StartsWith(wanted, StringComparison.OrdinalIgnoreCase);
                 case "IsNull":
                     return value == null;
                 case "IsNotNull":

@@ -113,8 +113,9 @@ namespace VelleRa.NewsArchive
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Literal1.Text += "<div style='display:none'>" + HttpUtility.HtmlEncode(ex.Message) + "</div>";
             }
         }
     }

@@ -108,7 +108,7 @@ namespace VelleRa.NewsDetailsList
                     {
                         using (SPSite oSPSite = new SPSite(_SiteUrl))
                         {
-                            using (SPWeb web = GetElevatedWeb(oSPSite.OpenWeb()))
+                            using (SPWeb web = oSPSite.OpenWeb())
                             {
                                 SPList list = web.Lists[new Guid(_ListName)];
 
@@ -217,21 +217,24 @@ namespace VelleRa.NewsDetailsList
             if (!string.IsNullOrEmpty(id))
             {
 
-                SPSite oSPSite = new SPSite(_SiteUrl);
-                SPWeb web = GetElevatedWeb(oSPSite.OpenWeb());
+                using (SPSite oSPSite = new SPSite(_SiteUrl))
+                using (SPWeb userWeb = oSPSite.OpenWeb())
+                using (SPWeb web = GetElevatedWeb(userWeb))
+                using (web.Site)
+                {
                 SPQuery Query = new SPQuery();
-                Query.Query = "<Where><Contains><FieldRef Name='IsLike' /><Value Type='text'>" + oSPSite.OpenWeb().CurrentUser.ID.ToString() + ";</Value></Contains></Where>";
+                Query.Query = "<Where><And><Eq><FieldRef Name='ID' /><Value Type='Counter'>" + Convert.ToInt32(id) + "</Value></Eq><Or><BeginsWith><FieldRef Name='IsLike' /><Value Type='text'>" + userWeb.CurrentUser.ID.ToString() + ";</Value></BeginsWith><Contains><FieldRef Name='IsLike' /><Value Type='text'>;" + userWeb.CurrentUser.ID.ToString() + ";</Value></Contains></Or></And></Where>";
 
                 SPList list = web.Lists[new Guid(_ListName)];
                 SPListItemCollection ItemStudent = list.GetItems(Query);
                 SPListItem selectitem = list.GetItemById(Convert.ToInt32(id));
                 if (ItemStudent.Count == 0)
                 {
-                    selectitem["IsLike"] = selectitem["IsLike"] != null ? selectitem["IsLike"].ToString() + oSPSite.OpenWeb().CurrentUser.ID.ToString() + ";" : oSPSite.OpenWeb().CurrentUser.ID.ToString() + ";";
+                    selectitem["IsLike"] = selectitem["IsLike"] != null ? selectitem["IsLike"].ToString() + userWeb.CurrentUser.ID.ToString() + ";" : userWeb.CurrentUser.ID.ToString() + ";";
                 }
                 else
                 {
-                    selectitem["IsLike"] = selectitem["IsLike"] != null ? selectitem["IsLike"].ToString().Replace(oSPSite.OpenWeb().CurrentUser.ID.ToString() + ";", "") : oSPSite.OpenWeb().CurrentUser.ID.ToString() + ";";
+                    selectitem["IsLike"] = selectitem["IsLike"] != null ? (";" + selectitem["IsLike"].ToString()).Replace(";" + userWeb.CurrentUser.ID.ToString() + ";", ";").Substring(1) : userWeb.CurrentUser.ID.ToString() + ";";
 
                 }
 
@@ -269,7 +272,7 @@ namespace VelleRa.NewsDetailsList
                                     "</tr>";
                 }
 
-
+                }
             }
         }
     }

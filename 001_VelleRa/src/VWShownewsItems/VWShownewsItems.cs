@@ -89,15 +89,15 @@ namespace VelleRa.VWShownewsItems
                             foreach (var newsitem in NewsList)
                             {
                                 NewsDate = newsitem["NewsDate"] != null ? shamsiinadate(Convert.ToDateTime(newsitem["NewsDate"].ToString())) : "";
-                                Literal1.Text = Literal1.Text + "<tr class='hoveritem'><td class='Newsicontd' style='width: 20px;padding: 0px 5px;;text-align:center;'><img src='" + ImgSrc + "' style='height: 20px;width: 10px;text-align:center;' class='Newsiconimg'></td><td class='ms-vb NewsTitletd' style='padding-left:10px;vertical-align: middle;'><a href='" + _DispNews + newsitem.ID + "'>" + HttpUtility.HtmlEncode(newsitem.Title) + "</a></td><td class='ms-vb NewsDatetd' style='width: 69px; padding: 0px 10px;vertical-align: middle;'>" + NewsDate + "</td></tr>";
+                                Literal1.Text = Literal1.Text + "<tr class='hoveritem'><td class='Newsicontd' style='width: 20px;padding: 0px 5px;;text-align:center;'><img src='" + ImgSrc + "' style='height: 20px;width: 10px;text-align:center;' class='Newsiconimg'></td><td class='ms-vb NewsTitletd' style='padding-left:10px;vertical-align: middle;'><a href='" + HttpUtility.HtmlAttributeEncode(_DispNews + newsitem.ID) + "'>" + HttpUtility.HtmlEncode(newsitem.Title) + "</a></td><td class='ms-vb NewsDatetd' style='width: 69px; padding: 0px 10px;vertical-align: middle;'>" + NewsDate + "</td></tr>";
                             }
                         }
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                Literal1.Text += "<div style='display:none'>" + HttpUtility.HtmlEncode(ex.Message) + "</div>";
             }
         }
 

@@ -10,6 +10,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.WebControls;
+using Microsoft.SharePoint.Utilities;
 
 using System.Web.UI.HtmlControls;
 using System.Data;
@@ -21,7 +22,7 @@ namespace VelleRa.Weldetix_WelvedexSearchIcons
     {
         /// <summary>
         /// The properties below are set by the editor panel. Page_Load turns _ListName into a Guid,
-        /// so a non-Guid value throws and the catch leaves the gallery empty.
+        /// so a non-Guid value throws and the catch leaves the gallery empty, its error in a hidden div.
         /// </summary>
         public Weldetix_WelvedexSearchIcons()
         {
@@ -119,7 +120,7 @@ namespace VelleRa.Weldetix_WelvedexSearchIcons
                                 // A missing target defaults to "_Self". Browsers match target
                                 // names case-insensitively, so this behaves like _self.
                                 langname = rowcolship["Target"] != null ? rowcolship["Target"].ToString() : "_Self";
-                                Url = rowcolship["Url"] != null ? rowcolship["Url"].ToString() : "#";
+                                Url = rowcolship["Url"] != null && SPUrlUtility.IsProtocolAllowed(rowcolship["Url"].ToString()) ? rowcolship["Url"].ToString() : "#";
                                 // The category is written into a hidden div inside the link. This
                                 // lets the client-side text filter match tiles by category as well
                                 // as by title. The image address is the web URL joined with the
@@ -133,9 +134,9 @@ namespace VelleRa.Weldetix_WelvedexSearchIcons
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Literal1.Text += "<div style='display:none'>" + HttpUtility.HtmlEncode(ex.Message) + "</div>";
                 }
             }
         }
