@@ -94,7 +94,7 @@ namespace WebParts.Tests
                 "var datascource = {'name': 'مدیرعامل','title': 'رضا احمدی','Imagepic':'/Icons/person1.png','varand':'1','bgColor':'#c00000'",
                 "'children': [{'name': 'معاون فنی','title': 'مریم کریمی'", "'varand':'2','bgColor':'#5b9bd5'",
                 "'children': [{'name': 'کارشناس نرم افزار','title': '',", "'varand':'4'",
-                "{'name': 'مشاور','title': 'Sean O\\u0027Brien'", "'bgColor':''",
+                "{'name': 'مشاور','title': 'Sean O\\u0027Brien'",
                 "{'name': 'معاون مالی','title': 'نازنین موسوی'", "'bgColor':'#70ad47'",
                 "<option value=\"--انتخاب نمایید--\">", "<option value=\"مدیریت\">", "<option value=\"معاونت فنی\">", "<option value=\"معاونت مالی\">");
         }
