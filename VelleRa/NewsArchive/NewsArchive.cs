@@ -67,8 +67,7 @@ namespace VelleRa.NewsArchive
         {
             System.Globalization.PersianCalendar pc = new System.Globalization.PersianCalendar();
 
-            DateTime date = Date;
-            return string.Format("{0}/{1}/{2}", pc.GetYear(date), pc.GetMonth(date).ToString("00"), pc.GetDayOfMonth(date).ToString("00"));
+            return string.Format("{0}/{1}/{2}", pc.GetYear(Date), pc.GetMonth(Date).ToString("00"), pc.GetDayOfMonth(Date).ToString("00"));
         }
         /// <summary>
         /// Load Page.
@@ -94,20 +93,20 @@ namespace VelleRa.NewsArchive
                             // At most 800 items are loaded. Older news beyond that never reaches
                             // the table.
                             query.RowLimit = 800;
-                            List<SPListItem> SPListItemCollectionItems = list.GetItems(query).Cast<SPListItem>().ToList();
+                            List<SPListItem> NewsList = list.GetItems(query).Cast<SPListItem>().ToList();
 
-                            string TitleNews = "";
+                            string NewsDate = "";
                             string imagesrc = "/images/ProjectIcon.png";
-                            foreach (var rowcolship in SPListItemCollectionItems)
+                            foreach (var newsitem in NewsList)
                             {
                                 // A missing photo gives an empty cell, not the default icon. The
                                 // initial imagesrc value is always overwritten.
-                                imagesrc = rowcolship["NewsPhoto"] != null ? "<img src='" + HttpUtility.HtmlAttributeEncode(rowcolship["NewsPhoto"].ToString()) + "' class='picitems' width='80%' />" : "";
-                                TitleNews = rowcolship["NewsDate"] != null ? shamsiinadate(Convert.ToDateTime(rowcolship["NewsDate"].ToString())) : "";
+                                imagesrc = newsitem["NewsPhoto"] != null ? "<img src='" + HttpUtility.HtmlAttributeEncode(newsitem["NewsPhoto"].ToString()) + "' class='picitems' width='80%' />" : "";
+                                NewsDate = newsitem["NewsDate"] != null ? shamsiinadate(Convert.ToDateTime(newsitem["NewsDate"].ToString())) : "";
                                 // Rows are appended to the literal. This runs only on first load,
                                 // so postbacks keep the rendered rows from view state instead of
                                 // adding them again.
-                                Literal1.Text += "<tr class='hoveritem'><td class='Newsicontd' style='width: 20px;padding: 0px 5px;;text-align:center;'>" + imagesrc + "</td><td class='ms-vb NewsTitletd' style='padding-left:10px;vertical-align: middle;'><a href='" + HttpUtility.HtmlAttributeEncode(_DispNews + rowcolship.ID) + "'>" + HttpUtility.HtmlEncode(rowcolship.Title) + "</a></td><td class='ms-vb NewsDatetd' style='width: 69px; padding: 0px 10px;vertical-align: middle;'>" + TitleNews + "</td></tr>";
+                                Literal1.Text += "<tr class='hoveritem'><td class='Newsicontd' style='width: 20px;padding: 0px 5px;;text-align:center;'>" + imagesrc + "</td><td class='ms-vb NewsTitletd' style='padding-left:10px;vertical-align: middle;'><a href='" + HttpUtility.HtmlAttributeEncode(_DispNews + newsitem.ID) + "'>" + HttpUtility.HtmlEncode(newsitem.Title) + "</a></td><td class='ms-vb NewsDatetd' style='width: 69px; padding: 0px 10px;vertical-align: middle;'>" + NewsDate + "</td></tr>";
                             }
                         }
                     }

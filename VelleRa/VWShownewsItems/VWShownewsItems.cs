@@ -64,8 +64,7 @@ namespace VelleRa.VWShownewsItems
             Int32 year = pc.GetYear(Date);
             Int32 month = pc.GetMonth(Date);
             Int32 day = pc.GetDayOfMonth(Date);
-            string date = String.Format("{0}/{1}/{2}", year, month.ToString("00"), day.ToString("00"));
-            return date;
+            return String.Format("{0}/{1}/{2}", year, month.ToString("00"), day.ToString("00"));
         }
 
         protected void Page_Load(object sender, EventArgs e)

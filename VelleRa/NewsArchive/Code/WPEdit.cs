@@ -13,12 +13,11 @@ namespace VelleRa.NewsArchive.Code
         Microsoft.SharePoint.Mobile.Controls.Label lblListGuid;
         Microsoft.SharePoint.Mobile.Controls.TextBox txtListGuid;
         /// <summary>
-        /// Despite the field name, this box holds the item display address (_DispNews). Each item's
-        /// ID is appended to it to form the link, so it should end where an id can follow, e.g.
-        /// "...DispForm.aspx?ID=".
+        /// This box holds the item display address (_DispNews). Each item's ID is appended to it
+        /// to form the link, so it should end where an id can follow, e.g. "...DispForm.aspx?ID=".
         /// </summary>
-        Microsoft.SharePoint.Mobile.Controls.Label lblPerListGuid;
-        Microsoft.SharePoint.Mobile.Controls.TextBox txtPerListGuid;
+        Microsoft.SharePoint.Mobile.Controls.Label lblDispNews;
+        Microsoft.SharePoint.Mobile.Controls.TextBox txtDispNews;
         Microsoft.SharePoint.Mobile.Controls.Label lblQNews;
         Microsoft.SharePoint.Mobile.Controls.TextBox txtQNews;
         protected override void OnInit(System.EventArgs e)
@@ -39,12 +38,12 @@ namespace VelleRa.NewsArchive.Code
             lblListGuid.Text = "شناسه لیست خبر را وارد کنید";
             txtListGuid.ID = "txtListGuid";
 
-            lblPerListGuid = new Microsoft.SharePoint.Mobile.Controls.Label();
-            txtPerListGuid = new Microsoft.SharePoint.Mobile.Controls.TextBox();
-            txtPerListGuid.Width = 350;
-            lblPerListGuid.ID = "lblPerListGuid";
-            lblPerListGuid.Text = "آدرس لیست خبر";
-            txtPerListGuid.ID = "txtPerListGuid";
+            lblDispNews = new Microsoft.SharePoint.Mobile.Controls.Label();
+            txtDispNews = new Microsoft.SharePoint.Mobile.Controls.TextBox();
+            txtDispNews.Width = 350;
+            lblDispNews.ID = "lblPerListGuid";
+            lblDispNews.Text = "آدرس لیست خبر";
+            txtDispNews.ID = "txtPerListGuid";
 
             // The query text is used verbatim as CAML in front of an OrderBy clause, so it should
             // be a Where element or empty.
@@ -69,8 +68,8 @@ namespace VelleRa.NewsArchive.Code
             this.Controls.Add(txtListGuid);
             this.Controls.Add(new LiteralControl("<br/>"));
 
-            this.Controls.Add(lblPerListGuid);
-            this.Controls.Add(txtPerListGuid);
+            this.Controls.Add(lblDispNews);
+            this.Controls.Add(txtDispNews);
             this.Controls.Add(new LiteralControl("<br/>"));
 
             this.Controls.Add(lblQNews);
@@ -89,7 +88,7 @@ namespace VelleRa.NewsArchive.Code
             {
                 webpart._SiteUrl = txtSiteUrl.Text;
                 webpart._ListName = txtListGuid.Text;
-                webpart._DispNews = txtPerListGuid.Text;
+                webpart._DispNews = txtDispNews.Text;
                 webpart._queryNews = txtQNews.Text;
             }
             return true;
@@ -102,7 +101,7 @@ namespace VelleRa.NewsArchive.Code
             {
                 txtSiteUrl.Text = webpart._SiteUrl;
                 txtListGuid.Text = webpart._ListName;
-                txtPerListGuid.Text = webpart._DispNews;
+                txtDispNews.Text = webpart._DispNews;
                 txtQNews.Text = webpart._queryNews;
             }
         }

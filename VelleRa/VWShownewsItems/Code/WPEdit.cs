@@ -13,8 +13,8 @@ namespace VelleRa.VWShownewsItems.Code
         private Microsoft.SharePoint.Mobile.Controls.TextBox txtSiteUrl;
         private Label lblListGuid;
         private Microsoft.SharePoint.Mobile.Controls.TextBox txtListGuid;
-        private Label lblPerListGuid;
-        private Microsoft.SharePoint.Mobile.Controls.TextBox txtPerListGuid;
+        private Label lblDispNews;
+        private Microsoft.SharePoint.Mobile.Controls.TextBox txtDispNews;
         private Label lblQNews;
         private Microsoft.SharePoint.Mobile.Controls.TextBox txtQNews;
 
@@ -42,12 +42,12 @@ namespace VelleRa.VWShownewsItems.Code
             txtListGuid.ID = "txtListGuid";
 
 
-            lblPerListGuid = new Label();
-            txtPerListGuid = new Microsoft.SharePoint.Mobile.Controls.TextBox();
-            txtPerListGuid.Width = 350;
-            lblPerListGuid.ID = "lblPerListGuid";
-            lblPerListGuid.Text = "آدرس لیست خبر";
-            txtPerListGuid.ID = "txtPerListGuid";
+            lblDispNews = new Label();
+            txtDispNews = new Microsoft.SharePoint.Mobile.Controls.TextBox();
+            txtDispNews.Width = 350;
+            lblDispNews.ID = "lblPerListGuid";
+            lblDispNews.Text = "آدرس لیست خبر";
+            txtDispNews.ID = "txtPerListGuid";
 
 
             lblQNews = new Label();
@@ -71,8 +71,8 @@ namespace VelleRa.VWShownewsItems.Code
             Controls.Add(txtListGuid);
             Controls.Add(new LiteralControl("<br/>"));
 
-            Controls.Add(lblPerListGuid);
-            Controls.Add(txtPerListGuid);
+            Controls.Add(lblDispNews);
+            Controls.Add(txtDispNews);
             Controls.Add(new LiteralControl("<br/>"));
 
             Controls.Add(lblQNews);
@@ -95,7 +95,7 @@ namespace VelleRa.VWShownewsItems.Code
                 webpart._ListName = txtListGuid.Text;
                 // _DispNews is used as a link prefix with the item ID appended directly, so it
                 // must end where the ID belongs, for example ending in "?ID=".
-                webpart._DispNews = txtPerListGuid.Text;
+                webpart._DispNews = txtDispNews.Text;
                 // _queryNews is joined in front of the OrderBy clause, so it may hold only a Where
                 // element, or nothing.
                 webpart._queryNews = txtQNews.Text;
@@ -113,7 +113,7 @@ namespace VelleRa.VWShownewsItems.Code
                 // the current settings when it opens.
                 txtSiteUrl.Text = webpart._SiteUrl;
                 txtListGuid.Text = webpart._ListName;
-                txtPerListGuid.Text = webpart._DispNews;
+                txtDispNews.Text = webpart._DispNews;
                 txtQNews.Text = webpart._queryNews;
             }
         }
