@@ -18,10 +18,10 @@ namespace VelleRa.NewsDetailsList
         public override EditorPartCollection CreateEditorParts()
         {
             List<EditorPart> editorParts = new List<EditorPart>();
-            var obj = new Code.WPEdit();
-            obj.ID = this.ID + "_sampleEditorPart";
-            obj.Title = "انتخاب ستون های خواسته شده";
-            editorParts.Add(obj);
+            var editor = new Code.WPEdit();
+            editor.ID = this.ID + "_sampleEditorPart";
+            editor.Title = "انتخاب ستون های خواسته شده";
+            editorParts.Add(editor);
             return new EditorPartCollection(base.CreateEditorParts(), editorParts);
         }
 
@@ -53,9 +53,8 @@ namespace VelleRa.NewsDetailsList
 
         public string shamsiinadate(DateTime Date)
         {
-            DateTime dt = Date;
             System.Globalization.PersianCalendar pc = new System.Globalization.PersianCalendar();
-            return String.Format("{0}/{1}/{2}", pc.GetYear(dt), pc.GetMonth(dt).ToString("00"), pc.GetDayOfMonth(dt).ToString("00"));
+            return String.Format("{0}/{1}/{2}", pc.GetYear(Date), pc.GetMonth(Date).ToString("00"), pc.GetDayOfMonth(Date).ToString("00"));
         }
         SPWeb GetElevatedWeb(SPWeb web)
         {
@@ -132,8 +131,8 @@ namespace VelleRa.NewsDetailsList
 
                                 if (selectitem["FolderName"] != null)
                                 {
-                                    SPList PhotoListtest = web.Lists[new Guid(_PListName)];
-                                    Slideshow(selectitem["FolderName"].ToString(), PhotoListtest, web);
+                                    SPList PhotoList = web.Lists[new Guid(_PListName)];
+                                    Slideshow(selectitem["FolderName"].ToString(), PhotoList, web);
                                 }
 
 
@@ -145,21 +144,21 @@ namespace VelleRa.NewsDetailsList
                                 SPQuery Query = new SPQuery();
                                 Query.Query = "<OrderBy><FieldRef Name='NewsDate' Ascending='FALSE' /></OrderBy>";
                                 Query.RowLimit = 5;
-                                SPListItemCollection ItemsEmploye = list.GetItems(Query);
-                                foreach (SPListItem ite in ItemsEmploye)
+                                SPListItemCollection LatestNews = list.GetItems(Query);
+                                foreach (SPListItem item in LatestNews)
                                 {
                                     Literal1.Text += "<tr class='vs-trnesw'>" +
                         "<td class='vs-newsitemrow'>" +
-                            "<div class='titlenewss'><a href='" + (!string.IsNullOrEmpty(_DnispUrl) ? _DnispUrl + ite.ID : "#") + "' class='vs-infotagas'>" +
-                                HttpUtility.HtmlEncode(ite.Title) + "</a>" +
+                            "<div class='titlenewss'><a href='" + (!string.IsNullOrEmpty(_DnispUrl) ? _DnispUrl + item.ID : "#") + "' class='vs-infotagas'>" +
+                                HttpUtility.HtmlEncode(item.Title) + "</a>" +
                             "</div>" +
                             "<div class='datenewss'>" +
-                                (ite["NewsDate"] != null ? shamsiinadate(Convert.ToDateTime(ite["NewsDate"].ToString())) : "") + "" +
+                                (item["NewsDate"] != null ? shamsiinadate(Convert.ToDateTime(item["NewsDate"].ToString())) : "") + "" +
                             "</div>" +
                         "</td>" +
                         "<td class='arrownewss'>" +
                         
-                            "<a href='" + (!string.IsNullOrEmpty(_DnispUrl) ? _DnispUrl + ite.ID : "#") + "' class='vs-infotaga'>" +
+                            "<a href='" + (!string.IsNullOrEmpty(_DnispUrl) ? _DnispUrl + item.ID : "#") + "' class='vs-infotaga'>" +
                                 "<img class='vs-neswimage' src='/images/arrownews.png'/>" +
                             "</a>" +
 
@@ -226,9 +225,9 @@ namespace VelleRa.NewsDetailsList
                 Query.Query = "<Where><And><Eq><FieldRef Name='ID' /><Value Type='Counter'>" + Convert.ToInt32(id) + "</Value></Eq><Or><BeginsWith><FieldRef Name='IsLike' /><Value Type='text'>" + userWeb.CurrentUser.ID.ToString() + ";</Value></BeginsWith><Contains><FieldRef Name='IsLike' /><Value Type='text'>;" + userWeb.CurrentUser.ID.ToString() + ";</Value></Contains></Or></And></Where>";
 
                 SPList list = web.Lists[new Guid(_ListName)];
-                SPListItemCollection ItemStudent = list.GetItems(Query);
+                SPListItemCollection LikedItems = list.GetItems(Query);
                 SPListItem selectitem = list.GetItemById(Convert.ToInt32(id));
-                if (ItemStudent.Count == 0)
+                if (LikedItems.Count == 0)
                 {
                     selectitem["IsLike"] = selectitem["IsLike"] != null ? selectitem["IsLike"].ToString() + userWeb.CurrentUser.ID.ToString() + ";" : userWeb.CurrentUser.ID.ToString() + ";";
                 }
@@ -250,8 +249,8 @@ namespace VelleRa.NewsDetailsList
                 Query = new SPQuery();
                 Query.Query = "<Where><IsNotNull><FieldRef Name='LikeCount'></FieldRef></IsNotNull></Where><OrderBy><FieldRef Name='LikeCount' Ascending='FALSE' /></OrderBy>";
                 Query.RowLimit = 5;
-                ItemStudent = list.GetItems(Query);
-                foreach (SPListItem item in ItemStudent)
+                LikedItems = list.GetItems(Query);
+                foreach (SPListItem item in LikedItems)
                 {
                     Literal1.Text += "<tr class='vs-trnesw'>" +
                                         "<td class='vs-newsitemrow'>" +

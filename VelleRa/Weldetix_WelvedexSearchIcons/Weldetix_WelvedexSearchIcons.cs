@@ -82,8 +82,8 @@ namespace VelleRa.Weldetix_WelvedexSearchIcons
                             SPListItemCollection listItems = list.GetItems(query);
                             string ItemsShow = "";
                             string Url = "";
-                            string cata = "";
-                            string langname = "";
+                            string category = "";
+                            string target = "";
                             // The list is queried a second time here for grouping, so one page
                             // load runs two list queries.
                             List<SPListItem> SPListItemCollectionItems = list.GetItems(query).Cast<SPListItem>().ToList();
@@ -114,18 +114,18 @@ namespace VelleRa.Weldetix_WelvedexSearchIcons
                                     Value = group.Key
                                 });
                             }
-                            foreach (SPListItem rowcolship in listItems)
+                            foreach (SPListItem iconitem in listItems)
                             {
-                                cata = rowcolship["Catagory"] != null ? rowcolship["Catagory"].ToString() : "";
+                                category = iconitem["Catagory"] != null ? iconitem["Catagory"].ToString() : "";
                                 // A missing target defaults to "_Self". Browsers match target
                                 // names case-insensitively, so this behaves like _self.
-                                langname = rowcolship["Target"] != null ? rowcolship["Target"].ToString() : "_Self";
-                                Url = rowcolship["Url"] != null && SPUrlUtility.IsProtocolAllowed(rowcolship["Url"].ToString()) ? rowcolship["Url"].ToString() : "#";
+                                target = iconitem["Target"] != null ? iconitem["Target"].ToString() : "_Self";
+                                Url = iconitem["Url"] != null && SPUrlUtility.IsProtocolAllowed(iconitem["Url"].ToString()) ? iconitem["Url"].ToString() : "#";
                                 // The category is written into a hidden div inside the link. This
                                 // lets the client-side text filter match tiles by category as well
                                 // as by title. The image address is the web URL joined with the
                                 // item's relative URL.
-                                ItemsShow += "<li><a target='" + HttpUtility.HtmlAttributeEncode(langname) + "' href='" + HttpUtility.HtmlAttributeEncode(Url) + "'><div><table width='100%'><tbody><tr><td><img height='50' src='" + HttpUtility.HtmlAttributeEncode(webssource.Url + "/" + rowcolship.Url) + "'></td></tr><tr><td>" + HttpUtility.HtmlEncode(rowcolship.Title) + "<div style='display:none'>" + HttpUtility.HtmlEncode(cata) + "</div></td></tr></tbody></table></div></a></li>";
+                                ItemsShow += "<li><a target='" + HttpUtility.HtmlAttributeEncode(target) + "' href='" + HttpUtility.HtmlAttributeEncode(Url) + "'><div><table width='100%'><tbody><tr><td><img height='50' src='" + HttpUtility.HtmlAttributeEncode(webssource.Url + "/" + iconitem.Url) + "'></td></tr><tr><td>" + HttpUtility.HtmlEncode(iconitem.Title) + "<div style='display:none'>" + HttpUtility.HtmlEncode(category) + "</div></td></tr></tbody></table></div></a></li>";
 
                             }
                             // Assigned once after the loop. An exception part-way through leaves
