@@ -54,7 +54,7 @@ namespace RenveNex.DocCodeChart
         }
         public string subchild1(SPList PeopleOrgList,string ItemID)
         {
-            string kt = "";
+            string nodes = "";
             SPQuery query = new SPQuery();
             SPQuery query2 = null;
             // Child is a lookup to the parent unit, so this returns the direct children of ItemID,
@@ -84,14 +84,14 @@ namespace RenveNex.DocCodeChart
                 {
                     // Each child object ends with a comma so sibling objects can be joined
                     // directly. The recursive call builds the nested array one level deeper.
-                    kt += "{'name': '"+ JsText(item.Title) + "','title': '"+ unit + "','ItemID': '"+ item.ID + "'," + _Cls + "'Imagepic':'" + _ImgUrl + "','varand':'" + JsText(item.Title) + "','ItemUrl1':'" + JsText(item["Url2"] != null ? new SPFieldUrlValue(item["Url2"].ToString()).Url : "") + "','ItemUrl2':'" + JsText(item["Url3"] != null ? new SPFieldUrlValue(item["Url3"].ToString()).Url : "") + "','ItemUrlName1':'" + JsText(item["Url2"] != null ? new SPFieldUrlValue(item["Url2"].ToString()).Description : "شاخص") + "','ItemUrlName2':'" + JsText(item["Url3"] != null ? new SPFieldUrlValue(item["Url3"].ToString()).Description : "سوابق") + "','children': [" + subchild1(PeopleOrgList, item.ID.ToString()) + "]},";
+                    nodes += "{'name': '"+ JsText(item.Title) + "','title': '"+ unit + "','ItemID': '"+ item.ID + "'," + _Cls + "'Imagepic':'" + _ImgUrl + "','varand':'" + JsText(item.Title) + "','ItemUrl1':'" + JsText(item["Url2"] != null ? new SPFieldUrlValue(item["Url2"].ToString()).Url : "") + "','ItemUrl2':'" + JsText(item["Url3"] != null ? new SPFieldUrlValue(item["Url3"].ToString()).Url : "") + "','ItemUrlName1':'" + JsText(item["Url2"] != null ? new SPFieldUrlValue(item["Url2"].ToString()).Description : "شاخص") + "','ItemUrlName2':'" + JsText(item["Url3"] != null ? new SPFieldUrlValue(item["Url3"].ToString()).Description : "سوابق") + "','children': [" + subchild1(PeopleOrgList, item.ID.ToString()) + "]},";
                 }
                 else
                 {
-                    kt += "{'name': '"+ JsText(item.Title) + "','title': '"+ unit + "','ItemID': '"+ item.ID + "',"+_Cls+"'Imagepic':'" + _ImgUrl + "','varand':'" + JsText(item.Title) + "','ItemUrl1':'" + JsText(item["Url2"] != null ? new SPFieldUrlValue(item["Url2"].ToString()).Url : "") + "','ItemUrl2':'" + JsText(item["Url3"] != null ? new SPFieldUrlValue(item["Url3"].ToString()).Url : "") + "','ItemUrlName1':'" + JsText(item["Url2"] != null ? new SPFieldUrlValue(item["Url2"].ToString()).Description : "شاخص") + "','ItemUrlName2':'" + JsText(item["Url3"] != null ? new SPFieldUrlValue(item["Url3"].ToString()).Description : "سوابق") + "'},";
+                    nodes += "{'name': '"+ JsText(item.Title) + "','title': '"+ unit + "','ItemID': '"+ item.ID + "',"+_Cls+"'Imagepic':'" + _ImgUrl + "','varand':'" + JsText(item.Title) + "','ItemUrl1':'" + JsText(item["Url2"] != null ? new SPFieldUrlValue(item["Url2"].ToString()).Url : "") + "','ItemUrl2':'" + JsText(item["Url3"] != null ? new SPFieldUrlValue(item["Url3"].ToString()).Url : "") + "','ItemUrlName1':'" + JsText(item["Url2"] != null ? new SPFieldUrlValue(item["Url2"].ToString()).Description : "شاخص") + "','ItemUrlName2':'" + JsText(item["Url3"] != null ? new SPFieldUrlValue(item["Url3"].ToString()).Description : "سوابق") + "'},";
                 }
             }
-            return kt;
+            return nodes;
         }
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -103,16 +103,16 @@ namespace RenveNex.DocCodeChart
                 {
                     // The site, list and web objects are disposed when each using block ends, so
                     // no list item may be kept past it.
-                    using (SPSite Web = new SPSite(_SiteUrl))
+                    using (SPSite site = new SPSite(_SiteUrl))
                     {
-                        using (SPWeb oweb = Web.OpenWeb())
+                        using (SPWeb oweb = site.OpenWeb())
                         {
                             string chartitem = @"<script>'use strict';(function($){  $(function() {    var datascource = {";
                             // _ListName holds the list's GUID as text. A malformed value throws
                             // here, and the catch below then puts the error in a hidden div.
                             SPList PeopleOrgList = oweb.Lists[new Guid(_ListName)];
-                            SPQuery IDList = new SPQuery();
-                            SPQuery IDList2 = null;
+                            SPQuery query = new SPQuery();
+                            SPQuery childQuery = null;
                             string _ImgUrl = "";
                             string unit = "";
                             string _Cls="";
@@ -120,20 +120,20 @@ namespace RenveNex.DocCodeChart
                             // first by Orderby where there are several. Its fields are written
                             // straight into the datascource braces opened above, not wrapped in
                             // an object of its own.
-                            IDList.Query = @"<Where><IsNull><FieldRef Name='Child' /></IsNull></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
-                            IDList.RowLimit = 1;
-                            SPListItemCollection listitems = PeopleOrgList.GetItems(IDList);
-                            SPListItemCollection PeopleGroups1 = null;
+                            query.Query = @"<Where><IsNull><FieldRef Name='Child' /></IsNull></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
+                            query.RowLimit = 1;
+                            SPListItemCollection listitems = PeopleOrgList.GetItems(query);
+                            SPListItemCollection childItems = null;
                             foreach (SPListItem item in listitems)
                             {
-                                IDList2 = new SPQuery();
-                                IDList2.Query = "<Where><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + item.ID + "</Value></Eq></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
-                                PeopleGroups1 = PeopleOrgList.GetItems(IDList2);
+                                childQuery = new SPQuery();
+                                childQuery.Query = "<Where><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + item.ID + "</Value></Eq></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
+                                childItems = PeopleOrgList.GetItems(childQuery);
                                 _ImgUrl = JsText(item["Icon"] != null ? item["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png");
                                 _Cls = item["Classname"] != null ? "'className' : '" + JsText(item["Classname"].ToString()) + "'," : "";
                                 unit = JsText(item["Unit"] != null ? item["Unit"].ToString() : "");
 
-                                if (PeopleGroups1.Count != 0)
+                                if (childItems.Count != 0)
                                 {
                                     // The key order differs from subchild1, but the same keys are
                                     // produced, so the chart reads both alike.
@@ -159,34 +159,29 @@ namespace RenveNex.DocCodeChart
         }
         public string shamsiinadate(DateTime _date)
         {
-            DateTime miladiDate = _date;
             System.Globalization.PersianCalendar ps = new System.Globalization.PersianCalendar();
 
             // The date is written as year/month/day with the month and day zero-padded. For
             // example, 21 March 2021 becomes 1400/01/01.
-            return string.Format("{0}/{1}/{2}", ps.GetYear(miladiDate), ps.GetMonth(miladiDate).ToString("00"), ps.GetDayOfMonth(miladiDate).ToString("00"));
+            return string.Format("{0}/{1}/{2}", ps.GetYear(_date), ps.GetMonth(_date).ToString("00"), ps.GetDayOfMonth(_date).ToString("00"));
         }
         protected string getcount(string textitem)
         {
             // This clears the result table as a side effect before counting.
             Literal2.Text = "";
-            using (SPSite Web = new SPSite(_SiteUrl))
+            using (SPSite site = new SPSite(_SiteUrl))
             {
-                using (SPWeb oweb = Web.OpenWeb())
+                using (SPWeb oweb = site.OpenWeb())
                 {
-                    SPList PeopleOrgList = oweb.Lists[new Guid(_PersonalList)];
+                    SPList DocList = oweb.Lists[new Guid(_PersonalList)];
                     SPQuery ordersQuery = new SPQuery();
                     string safeText = System.Security.SecurityElement.Escape(textitem);
                     // CAML Or takes exactly two operands, so the four Eq tests are nested three
                     // deep. A match in any one of _x0063_at1 to _x0063_at4 counts. The search text
                     // is XML-escaped first because it is spliced into the query markup.
                     ordersQuery.Query = @"<Where><Or><Or><Or><Eq><FieldRef Name='_x0063_at1'/><Value Type='Text'>" + safeText + "</Value></Eq><Eq><FieldRef Name='_x0063_at2'/><Value Type='Text'>" + safeText + "</Value></Eq></Or><Eq><FieldRef Name='_x0063_at3'/><Value Type='Text'>" + safeText + "</Value></Eq></Or><Eq><FieldRef Name='_x0063_at4'/><Value Type='Text'>" + safeText + "</Value></Eq></Or></Where>";
-                    SPListItemCollection listItems = PeopleOrgList.GetItems(ordersQuery);
-                    int allits = listItems.Count;
- 
-
-
-                    return allits.ToString();
+                    SPListItemCollection listItems = DocList.GetItems(ordersQuery);
+                    return listItems.Count.ToString();
                 }
             }
         }
@@ -200,13 +195,13 @@ namespace RenveNex.DocCodeChart
             // The chosen unit is written first, and its superiors are appended after it.
             if (!string.IsNullOrEmpty(TextBox2.Text))
             {
-                SPListItem items = PeopleOrgList.GetItemById(Convert.ToInt32(TextBox2.Text));
-                Literal3.Text += "<td>" + HttpUtility.HtmlEncode(items.Title) + "</td>";
-                SPFieldLookupValue user1Value = null;
-                if (items["Child"] != null)
+                SPListItem item = PeopleOrgList.GetItemById(Convert.ToInt32(TextBox2.Text));
+                Literal3.Text += "<td>" + HttpUtility.HtmlEncode(item.Title) + "</td>";
+                SPFieldLookupValue parentValue = null;
+                if (item["Child"] != null)
                 {
-                    user1Value = new SPFieldLookupValue(items["Child"].ToString());
-                    getrootn(user1Value.LookupId, PeopleOrgList);
+                    parentValue = new SPFieldLookupValue(item["Child"].ToString());
+                    getrootn(parentValue.LookupId, PeopleOrgList);
                 }
             }
             return itemid;
@@ -222,13 +217,13 @@ namespace RenveNex.DocCodeChart
             // the item.
             if (!string.IsNullOrEmpty(TextBox2.Text))
             {
-                SPListItem items = PeopleOrgList.GetItemById(itemid);
-                SPFieldLookupValue user1Value = null;
-                Literal3.Text += "<td> < </td><td>" + HttpUtility.HtmlEncode(items.Title) + "</td>";
-                if (items["Child"] != null)
+                SPListItem item = PeopleOrgList.GetItemById(itemid);
+                SPFieldLookupValue parentValue = null;
+                Literal3.Text += "<td> < </td><td>" + HttpUtility.HtmlEncode(item.Title) + "</td>";
+                if (item["Child"] != null)
                 {
-                    user1Value = new SPFieldLookupValue(items["Child"].ToString());
-                    getrootn(user1Value.LookupId, PeopleOrgList);
+                    parentValue = new SPFieldLookupValue(item["Child"].ToString());
+                    getrootn(parentValue.LookupId, PeopleOrgList);
                 }
             }
             return itemidn;
@@ -243,16 +238,16 @@ namespace RenveNex.DocCodeChart
             {
                 string Url = "";
                 Literal2.Text = "";
-                using (SPSite Web = new SPSite(_SiteUrl))
+                using (SPSite site = new SPSite(_SiteUrl))
                 {
-                    using (SPWeb oweb = Web.OpenWeb())
+                    using (SPWeb oweb = site.OpenWeb())
                     {
-                        SPList PeopleOrgList = oweb.Lists[new Guid(_PersonalList)];
+                        SPList DocList = oweb.Lists[new Guid(_PersonalList)];
                         SPQuery ordersQuery = new SPQuery();
                         // The user's text is XML-escaped before it goes into the CAML query.
                         string searchText = System.Security.SecurityElement.Escape(TextBox1.Text);
                         ordersQuery.Query = @"<Where><Or><Or><Or><Eq><FieldRef Name='_x0063_at1'/><Value Type='Text'>" + searchText + "</Value></Eq><Eq><FieldRef Name='_x0063_at2'/><Value Type='Text'>" + searchText + "</Value></Eq></Or><Eq><FieldRef Name='_x0063_at3'/><Value Type='Text'>" + searchText + "</Value></Eq></Or><Eq><FieldRef Name='_x0063_at4'/><Value Type='Text'>" + searchText + "</Value></Eq></Or></Where>";
-                        SPListItemCollection listItems = PeopleOrgList.GetItems(ordersQuery);
+                        SPListItemCollection listItems = DocList.GetItems(ordersQuery);
                         // The table id must stay dataTable, because the client script calls
                         // DataTable on that id two seconds after the click.
                         Literal2.Text += @"<div class='widthdivedge'><table class='table table-bordered dataTable no-footer' id='dataTable' width='100%' cellspacing='0' role='grid' aria-describedby='dataTable_info' style='width: 100%; border: 0px; border-collapse: collapse !important;' >" +
@@ -272,11 +267,11 @@ namespace RenveNex.DocCodeChart
                         Literal2.Text += @"</tbody></table></div>";
                         // The chain of superiors comes from the chart list, not from the document
                         // list queried above.
-                        SPList PeopleOrgList2 = oweb.Lists[new Guid(_ListName)];
+                        SPList PeopleOrgList = oweb.Lists[new Guid(_ListName)];
                         // getroot and getrootn only ever append, so Literal3 has to be emptied
                         // before each new walk.
                         Literal3.Text = "";
-                        getroot(PeopleOrgList2);
+                        getroot(PeopleOrgList);
                     }
                 }
             }
