@@ -110,12 +110,12 @@ namespace RenveNex.EdgeChart
                       "<OrderBy>" +
                       "<FieldRef Name='Orderby' Ascending='TRUE' />" +
                       "</OrderBy>";
-                SPListItemCollection MPItemColl = PeopleOrgList.GetItems(query);
-                SPListItemCollection MPItemColl1 = null;
+                SPListItemCollection items = PeopleOrgList.GetItems(query);
+                SPListItemCollection childItems = null;
                 string imgsrc = "";
-                string __title = "";
+                string unit = "";
                 string Classname = "";
-                foreach (SPListItem item in MPItemColl)
+                foreach (SPListItem item in items)
                     {
 
 
@@ -126,7 +126,7 @@ namespace RenveNex.EdgeChart
                  // className is emitted only when the column has a value, and carries its own
                  // trailing comma so the following 'Imagepic' key stays well formed.
                  Classname = item["Classname"] != null ? @"'className' : '" + JsString(item["Classname"].ToString()) + "'," : "";
-                 __title = JsString(item["Unit"] != null ? item["Unit"].ToString() : "");
+                 unit = JsString(item["Unit"] != null ? item["Unit"].ToString() : "");
                         // A second query per item decides whether to emit a 'children' array, so
                         // every node costs one extra list query.
                         query = new SPQuery();
@@ -134,17 +134,17 @@ namespace RenveNex.EdgeChart
                               "<OrderBy>" +
                               "<FieldRef Name='Orderby' Ascending='TRUE' />" +
                               "</OrderBy>";
-                        MPItemColl1 = PeopleOrgList.GetItems(query);
+                        childItems = PeopleOrgList.GetItems(query);
 
 
-                if (MPItemColl1.Count != 0)
+                if (childItems.Count != 0)
                 {
 
                     // A parent's entry opens its 'children' array and recursion fills it, so each
                     // level's entries end with a trailing comma inside the array. The tree depth
                     // is bounded only by the data; a lookup cycle in Child would recurse without
                     // end.
-                    StrItemRows += "{'name': '" + JsString(item.Title) + "','title': '" + __title + "','ItemID': '" + item.ID + "'," + Classname+ "'Imagepic':'" + imgsrc + "','varand':'" + JsString(item.Title) + "','children': [";
+                    StrItemRows += "{'name': '" + JsString(item.Title) + "','title': '" + unit + "','ItemID': '" + item.ID + "'," + Classname+ "'Imagepic':'" + imgsrc + "','varand':'" + JsString(item.Title) + "','children': [";
 
 
                     StrItemRows += subchild1(PeopleOrgList, item.ID.ToString());
@@ -155,7 +155,7 @@ namespace RenveNex.EdgeChart
                 }
                 else
                     {
-                    StrItemRows += "{'name': '" + JsString(item.Title) + "','title': '" + __title + "','ItemID': '" + item.ID + "'," + Classname+"'Imagepic':'" + imgsrc + "','varand':'" + JsString(item.Title) + "'},";
+                    StrItemRows += "{'name': '" + JsString(item.Title) + "','title': '" + unit + "','ItemID': '" + item.ID + "'," + Classname+"'Imagepic':'" + imgsrc + "','varand':'" + JsString(item.Title) + "'},";
 
                 }
 
@@ -189,9 +189,9 @@ namespace RenveNex.EdgeChart
 
                         SPList PeopleOrgList = web.Lists[new Guid(_ListName)];
                         SPQuery query = new SPQuery();
-                        SPQuery queryc = null;
+                        SPQuery childQuery = null;
                         string imgsrc = "";
-                        string __title = "";
+                        string unit = "";
                         string Classname = "";
                         // The top-level unit is the item with an empty Child lookup, the first
                         // by Orderby where there are several: its fields fill the single object
@@ -202,37 +202,37 @@ namespace RenveNex.EdgeChart
                           "</OrderBy>";
                         query.RowLimit = 1;
                         SPListItemCollection PeopleOrgListItemCollection = PeopleOrgList.GetItems(query);
-                        SPListItemCollection PeopleOrgListItemCollectionc = null;
-                        foreach (SPListItem itemc in PeopleOrgListItemCollection)
+                        SPListItemCollection childItems = null;
+                        foreach (SPListItem item in PeopleOrgListItemCollection)
                         {
 
-                                queryc = new SPQuery();
-                                queryc.Query = "<Where><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + itemc.ID + "</Value></Eq></Where>" +
+                                childQuery = new SPQuery();
+                                childQuery.Query = "<Where><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + item.ID + "</Value></Eq></Where>" +
                                       "<OrderBy>" +
                                       "<FieldRef Name='Orderby' Ascending='TRUE' />" +
                                       "</OrderBy>";
-                                PeopleOrgListItemCollectionc = PeopleOrgList.GetItems(queryc);
+                                childItems = PeopleOrgList.GetItems(childQuery);
 
 
-                                imgsrc = JsString(itemc["Icon"] != null ? itemc["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png");
-                                Classname = itemc["Classname"] != null ? @"'className' : '" + JsString(itemc["Classname"].ToString()) + "'," : "";
-                                __title = JsString(itemc["Unit"] != null ? itemc["Unit"].ToString() : "");
+                                imgsrc = JsString(item["Icon"] != null ? item["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png");
+                                Classname = item["Classname"] != null ? @"'className' : '" + JsString(item["Classname"].ToString()) + "'," : "";
+                                unit = JsString(item["Unit"] != null ? item["Unit"].ToString() : "");
 
 
 
 
 
-                                    if (PeopleOrgListItemCollectionc.Count != 0)
+                                    if (childItems.Count != 0)
                                 {
 
-                        datascource = datascource + "'name': '" + JsString(itemc.Title) + "','ItemID': '" + itemc.ID + "','title': '" + __title + "'," + Classname+ "'Imagepic':'" + imgsrc + "','varand':'" + JsString(itemc.Title) + "','children': [" + subchild1(PeopleOrgList, itemc.ID.ToString()) + "]";
+                        datascource = datascource + "'name': '" + JsString(item.Title) + "','ItemID': '" + item.ID + "','title': '" + unit + "'," + Classname+ "'Imagepic':'" + imgsrc + "','varand':'" + JsString(item.Title) + "','children': [" + subchild1(PeopleOrgList, item.ID.ToString()) + "]";
 
 
                             }
                                     else
                                 {
 
-                        datascource = datascource + "'name': '" + JsString(itemc.Title) + "','ItemID': '" + itemc.ID + "','title': '" + __title + "'," + Classname+ "'Imagepic':'" + imgsrc + "','varand':'" + JsString(itemc.Title) + "'";
+                        datascource = datascource + "'name': '" + JsString(item.Title) + "','ItemID': '" + item.ID + "','title': '" + unit + "'," + Classname+ "'Imagepic':'" + imgsrc + "','varand':'" + JsString(item.Title) + "'";
                             }
 
 
@@ -293,14 +293,11 @@ namespace RenveNex.EdgeChart
         /// </summary>
         public string shamsiinadate(DateTime _date)
         {
-            DateTime g_date = _date;
             PersianCalendar p_cal = new PersianCalendar();
-            string month = p_cal.GetMonth(g_date).ToString("00");
-            string day = p_cal.GetDayOfMonth(g_date).ToString("00");
-            string year = p_cal.GetYear(g_date).ToString();
-            string s_date = String.Format("{0}/{1}/{2}", year, month, day);
-
-            return s_date;
+            string month = p_cal.GetMonth(_date).ToString("00");
+            string day = p_cal.GetDayOfMonth(_date).ToString("00");
+            string year = p_cal.GetYear(_date).ToString();
+            return String.Format("{0}/{1}/{2}", year, month, day);
         }
 
 
@@ -311,7 +308,6 @@ namespace RenveNex.EdgeChart
         /// </summary>
         protected string getcount(string textitem)
         {
-            string GoodCount = "";   
             Literal2.Text = "";
             // Escaping XML characters keeps the value from changing the CAML markup it is inserted
             // into.
@@ -321,13 +317,12 @@ namespace RenveNex.EdgeChart
                 using (SPWeb web = site.OpenWeb())
                 {
 
-                    SPList MPProjectList = web.Lists[new Guid(_PersonalList)];
+                    SPList RecordList = web.Lists[new Guid(_PersonalList)];
                     SPQuery query = new SPQuery();
                     query.Query = "<Where><Or><Or><Or><Eq><FieldRef Name='_x0063_at1'/><Value Type='Text'>" + textitem + "</Value></Eq><Eq><FieldRef Name='_x0063_at2'/><Value Type='Text'>" + textitem + "</Value></Eq></Or><Eq><FieldRef Name='_x0063_at3'/><Value Type='Text'>" + textitem + "</Value></Eq></Or><Eq><FieldRef Name='_x0063_at4'/><Value Type='Text'>" + textitem + "</Value></Eq></Or></Where>";
 
-                    SPListItemCollection MPItemCollMP = MPProjectList.GetItems(query);
-                    int MPItemCollMPCount = MPItemCollMP.Count;
-                    return MPItemCollMPCount.ToString();
+                    SPListItemCollection items = RecordList.GetItems(query);
+                    return items.Count.ToString();
 
                 }
             }
@@ -352,11 +347,11 @@ namespace RenveNex.EdgeChart
                 // TextBox2 must hold a numeric item ID; a non-number throws from Convert.ToInt32.
                 SPListItem item = PeopleOrgList.GetItemById(Convert.ToInt32(TextBox2.Text));
                 Literal3.Text = Literal3.Text + "<td>" + HttpUtility.HtmlEncode(item.Title) + "</td>";
-                SPFieldLookupValue parentitems = null;
+                SPFieldLookupValue parentValue = null;
                 if (item["Child"] != null)
                 {
-                    parentitems = new SPFieldLookupValue(item["Child"].ToString());
-                    getrootn(parentitems.LookupId, PeopleOrgList);
+                    parentValue = new SPFieldLookupValue(item["Child"].ToString());
+                    getrootn(parentValue.LookupId, PeopleOrgList);
 
 
 
@@ -384,12 +379,12 @@ namespace RenveNex.EdgeChart
             if (!String.IsNullOrEmpty(TextBox2.Text))
             {
                 SPListItem item = PeopleOrgList.GetItemById(itemid);
-                SPFieldLookupValue parentitems = null;
+                SPFieldLookupValue parentValue = null;
                 Literal3.Text = Literal3.Text + "<td> < </td><td>" + HttpUtility.HtmlEncode(item.Title) + "</td>";
                 if (item["Child"] != null)
                 {
-                    parentitems = new SPFieldLookupValue(item["Child"].ToString());
-                    getrootn(parentitems.LookupId, PeopleOrgList);
+                    parentValue = new SPFieldLookupValue(item["Child"].ToString());
+                    getrootn(parentValue.LookupId, PeopleOrgList);
 
 
 
@@ -424,26 +419,26 @@ namespace RenveNex.EdgeChart
                     using (SPWeb web = site.OpenWeb())
                     {
 
-                        SPList MPProjectList = web.Lists[new Guid(_PersonalList)];
+                        SPList RecordList = web.Lists[new Guid(_PersonalList)];
                         SPQuery query = new SPQuery();
                         query.Query = "<Where><Or><Or><Or><Eq><FieldRef Name='_x0063_at1'/><Value Type='Text'>" + searchtext + "</Value></Eq><Eq><FieldRef Name='_x0063_at2'/><Value Type='Text'>" + searchtext + "</Value></Eq></Or><Eq><FieldRef Name='_x0063_at3'/><Value Type='Text'>" + searchtext + "</Value></Eq></Or><Eq><FieldRef Name='_x0063_at4'/><Value Type='Text'>" + searchtext + "</Value></Eq></Or></Where>";
-                        SPListItemCollection MPItemColl = MPProjectList.GetItems(query);
+                        SPListItemCollection items = RecordList.GetItems(query);
                         // The table id must stay dataTable because the client script applies
                         // DataTable() to that id two seconds after the click.
                         Literal2.Text = Literal2.Text+ "<div class='widthdivedge'><table class='table table-bordered dataTable no-footer' id='dataTable' width='100%' cellspacing='0' role='grid' aria-describedby='dataTable_info' style='width: 100%; border: 0px; border-collapse: collapse !important;' >" +
                             "<thead><tr><th class='headeregde'>عنوان</th><th class='headeregde' style='width:162px;text-align:center;'>تاریخ</th><th class='headeregde'>شرح</th><th class='headeregde' style='width:121px; text-align:center;'>مشاهده بیشتر</th></tr></thead>" +
                             "<tbody>";
-                    foreach (SPListItem MPitem in MPItemColl)
+                    foreach (SPListItem record in items)
                         {
                         // The date is parsed back from its string form, so it depends on the
                         // server culture being able to read its own output.
-                        string time = MPitem["Date"] != null ? shamsiinadate(Convert.ToDateTime(MPitem["Date"].ToString())) : "";
-                        string Desc = MPitem["Desc"] != null ? HttpUtility.HtmlEncode(MPitem["Desc"].ToString()) : "";
-                        string link = MPitem["Url"] != null ? MPitem["Url"].ToString() : null;
+                        string time = record["Date"] != null ? shamsiinadate(Convert.ToDateTime(record["Date"].ToString())) : "";
+                        string Desc = record["Desc"] != null ? HttpUtility.HtmlEncode(record["Desc"].ToString()) : "";
+                        string link = record["Url"] != null ? record["Url"].ToString() : null;
                         // The link is shown only when SharePoint allows its protocol; otherwise
                         // the cell stays empty.
                         url = link != null && SPUrlUtility.IsProtocolAllowed(link) ? "<div style='padding:3px;text-align: center;'><a class='btnW3scioll' href='" + HttpUtility.HtmlEncode(link) + "' target='_blank'>مشاهده</a></div>" : "";
-                        Literal2.Text = Literal2.Text + "<tr><td class='bodyegde'>" + HttpUtility.HtmlEncode(MPitem.Title) + "</td><td class='bodyegde' style='width:162px;text-align:center;'>" + time + "</td><td class='bodyegde'>" + Desc + "</td><td class='bodyegde'>" + url + "</td></tr>";
+                        Literal2.Text = Literal2.Text + "<tr><td class='bodyegde'>" + HttpUtility.HtmlEncode(record.Title) + "</td><td class='bodyegde' style='width:162px;text-align:center;'>" + time + "</td><td class='bodyegde'>" + Desc + "</td><td class='bodyegde'>" + url + "</td></tr>";
 
                     }
                     Literal2.Text = Literal2.Text + "</tbody></table></div>";
