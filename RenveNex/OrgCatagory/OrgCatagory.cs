@@ -65,15 +65,15 @@ namespace RenveNex.OrgCatagory
 
         public string subchild1(SPList PeopleOrgList, string ItemID, List<SPListItem> SpColor)
         {
-            string ab = "";
+            string nodes = "";
             SPQuery Query = new SPQuery();
             SPQuery Query2 = null;
             Query.Query = "<Where><And><Eq><FieldRef Name='Child' LookupId='TRUE' /><Value Type='Lookup'>" + ItemID + "</Value></Eq><Neq><FieldRef Name='Status' /><Value Type='Text'>غیرفعال</Value></Neq></And></Where><OrderBy><FieldRef Name='Orderby' Ascending='TRUE' /></OrderBy>";
             SPListItemCollection collectionitm = PeopleOrgList.GetItems(Query);
             SPListItemCollection collectionchild = null;
-            string _ColumnElement1 = "";
+            string icon = "";
             string classname = "";
-            string _ColumnElement1v = "";
+            string post = "";
 
 
             string SpColorValue = "";
@@ -82,8 +82,8 @@ namespace RenveNex.OrgCatagory
             foreach (SPListItem itm in collectionitm)
             {
                 classname = itm["Classname"] != null ? ("'className' : '" + HttpUtility.JavaScriptStringEncode(itm["Classname"].ToString()) + "',") : "";
-                _ColumnElement1 = HttpUtility.JavaScriptStringEncode(itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png");
-                _ColumnElement1v = HttpUtility.JavaScriptStringEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
+                icon = HttpUtility.JavaScriptStringEncode(itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png");
+                post = HttpUtility.JavaScriptStringEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
                 _Unit = itm["Unit"] != null ? itm["Unit"].ToString() : "";
                 try
                 {
@@ -96,14 +96,14 @@ namespace RenveNex.OrgCatagory
                 collectionchild = PeopleOrgList.GetItems(Query2);
                 if (collectionchild.Count != 0)
                 {
-                    ab += "{'name': '" + _ColumnElement1v + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColor) + "]},";
+                    nodes += "{'name': '" + post + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + icon + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColor) + "]},";
                 }
                 else
                 {
-                    ab += "{'name': '" + _ColumnElement1v + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "},";
+                    nodes += "{'name': '" + post + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + icon + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "},";
                 }
             }
-            return ab;
+            return nodes;
 
         }
         protected void Page_Load(object sender, EventArgs e)
@@ -117,22 +117,22 @@ namespace RenveNex.OrgCatagory
                     Literal2.Text = @"<table width='100%' class='tdpersonalinfo'><tr><td class='HuPic' style='width:100px'><img class='talvarex-item-template Personilinfov' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'></td><td td class='tdtop' style='vertical-align:top'><table width='100%'><tr><td class='THuTitle'>اسم:</td><td class='HuTitle'></td><td class='Tphone'>واحد سازمانی:</td><td class='Hunit'></td></tr><tr><td class='Temail'>آدرس ایمیل:</td><td class='Hemail'></td><td class='TPost'>پست سازمانی:</td><td class='HPost'></td></tr><tr><td class='Tphone'>تلفن داخلی:</td><td class='Hphone'></td><td class='TCode'>کد موقعیت:</td><td class='HCode'></td></tr></table></td></tr></table>";
                     using (SPSite site = new SPSite(_SiteUrl))
                     {
-                        using (SPWeb webl = site.OpenWeb())
+                        using (SPWeb web = site.OpenWeb())
                         {
-                            SPList SpColorlist = webl.GetList(webl.Url + "/Lists/ChartColor/");
+                            SPList SpColorlist = web.GetList(web.Url + "/Lists/ChartColor/");
                             List<SPListItem> SpColorItems = (from SPListItem item in SpColorlist.GetItems()
                                                              select item).ToList();
 
-                            string ab = "<script>'use strict';(function($){  $(function() {    var datascource = {";
-                            SPList PeopleOrgList = webl.Lists[new Guid(_ListName)];
+                            string chart = "<script>'use strict';(function($){  $(function() {    var datascource = {";
+                            SPList PeopleOrgList = web.Lists[new Guid(_ListName)];
 
                             List<SPListItem> PersonalItems = (from SPListItem item in PeopleOrgList.GetItems()
                                                               select item).ToList();
-                            var groubUnitList = PersonalItems.GroupBy(item => item["Unit"] != null ? item["Unit"].ToString() : "بدون عنوان").ToList();
+                            var unitGroups = PersonalItems.GroupBy(item => item["Unit"] != null ? item["Unit"].ToString() : "بدون عنوان").ToList();
                             Ddrunit.Items.Add("--انتخاب نمایید--");
-                            foreach (var getUnit in groubUnitList)
+                            foreach (var unitGroup in unitGroups)
                             {
-                                Ddrunit.Items.Add(getUnit.Key);
+                                Ddrunit.Items.Add(unitGroup.Key);
                             }
                             SPQuery Query = new SPQuery();
                             SPQuery Query2 = null;
@@ -141,9 +141,9 @@ namespace RenveNex.OrgCatagory
                             Query.RowLimit = 1;
                             SPListItemCollection collectionitm = PeopleOrgList.GetItems(Query);
                             SPListItemCollection collectionchild = null;
-                            string _ColumnElement1 = "";
+                            string icon = "";
                             string classname = "";
-                            string _ColumnElement1v = "";
+                            string post = "";
 
                             string SpColorValue = "";
                             string _Unit = "";
@@ -154,8 +154,8 @@ namespace RenveNex.OrgCatagory
                                 collectionchild = PeopleOrgList.GetItems(Query2);
 
                                 classname = itm["Classname"] != null ? ("'className' : '" + HttpUtility.JavaScriptStringEncode(itm["Classname"].ToString()) + "',") : "";
-                                _ColumnElement1 = HttpUtility.JavaScriptStringEncode(itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png");
-                                _ColumnElement1v = HttpUtility.JavaScriptStringEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
+                                icon = HttpUtility.JavaScriptStringEncode(itm["Icon"] != null ? itm["Icon"].ToString() : "/_layouts/15/images/PersonPlaceholder.200x150x32.png");
+                                post = HttpUtility.JavaScriptStringEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
                                 _Unit = itm["Unit"] != null ? itm["Unit"].ToString() : "";
                                 try
                                 {
@@ -164,21 +164,21 @@ namespace RenveNex.OrgCatagory
                                 catch { SpColorValue = ""; }
                                 if (collectionchild.Count != 0)
                                 {
-                                    ab += "'name': '" + _ColumnElement1v + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColorItems) + "]";
+                                    chart += "'name': '" + post + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + icon + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "','children': [" + subchild1(PeopleOrgList, itm.ID.ToString(), SpColorItems) + "]";
                                 }
                                 else
                                 {
-                                    ab += "'name': '" + _ColumnElement1v + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + _ColumnElement1 + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "";
+                                    chart += "'name': '" + post + "','title': '" + HttpUtility.JavaScriptStringEncode(itm.Title) + "'," + classname + "'Imagepic':'" + icon + "','varand':'" + itm.ID + "','bgColor':'" + SpColorValue + "'," + "";
                                 }
                             }
 
 
 
 
-                            ab += " };var oc = $('#chart-container').orgchart({      'data' : datascource,      'nodeContent': 'title'    }); $(\".nodes\").find(\"tr\").find(\".bottomEdge\").click() });})(jQuery);</script>";
+                            chart += " };var oc = $('#chart-container').orgchart({      'data' : datascource,      'nodeContent': 'title'    }); $(\".nodes\").find(\"tr\").find(\".bottomEdge\").click() });})(jQuery);</script>";
 
 
-                            Literal1.Text = ab;
+                            Literal1.Text = chart;
                         }
                     }
                 }
@@ -199,34 +199,33 @@ namespace RenveNex.OrgCatagory
                     {
                         SPList UsersList = webSPWeb.Lists[new Guid(_ListName)];
                         SPListItem itm = UsersList.GetItemById(Convert.ToInt32(TextBox1.Text));
-                        string _ColumnElement1 = itm["Icon"] != null ? ("<img class='talvarex-item-template Personilinfov' src='" + HttpUtility.HtmlAttributeEncode(itm["Icon"].ToString()) + "' />") : "<img class='talvarex-item-template Personilinfov' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
-                        string _ColumnElement5 = HttpUtility.HtmlEncode(itm["Unit"] != null ? itm["Unit"].ToString() : "");
-                        string _ColumnElement6 = HttpUtility.HtmlEncode(itm["Email"] != null ? itm["Email"].ToString() : "");
-                        string _ColumnElement7 = HttpUtility.HtmlEncode(itm["Phone"] != null ? itm["Phone"].ToString() : "");
-                        string _ColumnElement8 = HttpUtility.HtmlEncode(itm["Mobile"] != null ? itm["Mobile"].ToString() : "");
-                        string _ColumnElement9 = HttpUtility.HtmlEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
-                        string _ColumnElement10 = HttpUtility.HtmlEncode(itm["DepCode"] != null ? itm["DepCode"].ToString() : "");
-                        string _ColumnElement11v = "";
-                        string _ColumnElement21v = "";
-                        string _ColumnElem = "";
+                        string picture = itm["Icon"] != null ? ("<img class='talvarex-item-template Personilinfov' src='" + HttpUtility.HtmlAttributeEncode(itm["Icon"].ToString()) + "' />") : "<img class='talvarex-item-template Personilinfov' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
+                        string unit = HttpUtility.HtmlEncode(itm["Unit"] != null ? itm["Unit"].ToString() : "");
+                        string email = HttpUtility.HtmlEncode(itm["Email"] != null ? itm["Email"].ToString() : "");
+                        string phone = HttpUtility.HtmlEncode(itm["Phone"] != null ? itm["Phone"].ToString() : "");
+                        string post = HttpUtility.HtmlEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
+                        string depCode = HttpUtility.HtmlEncode(itm["DepCode"] != null ? itm["DepCode"].ToString() : "");
+                        string joinValue = "";
+                        string transferValue = "";
+                        string exitValue = "";
 
                         if (!string.IsNullOrEmpty(_FieldName))
                         {
-                            _ColumnElement11v = itm[_FieldName] != null ? itm[_FieldName].ToString() : "";
+                            joinValue = itm[_FieldName] != null ? itm[_FieldName].ToString() : "";
                         }
                         if (!string.IsNullOrEmpty(_FieldName1))
                         {
-                            _ColumnElement21v = itm[_FieldName1] != null ? itm[_FieldName1].ToString() : "";
+                            transferValue = itm[_FieldName1] != null ? itm[_FieldName1].ToString() : "";
                         }
                         if (!string.IsNullOrEmpty(_FieldName2))
                         {
-                            _ColumnElem = itm[_FieldName2] != null ? itm[_FieldName2].ToString() : "";
+                            exitValue = itm[_FieldName2] != null ? itm[_FieldName2].ToString() : "";
                         }
-                        string leave = !string.IsNullOrEmpty(itm.Title) ? "<div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + HttpUtility.HtmlAttributeEncode(_DispLink2 + _ColumnElem) + "' >خروج</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + HttpUtility.HtmlAttributeEncode(_DispLink1 + _ColumnElement21v) + "' >انتقال</a></div>" : "<div style='padding:3px;text-align: center;float:left'><a Target='_blank' class='btnW3scioll' href='" + HttpUtility.HtmlAttributeEncode(_DispLink + _ColumnElement11v) + "' >جذب</a></div>";
+                        string leave = !string.IsNullOrEmpty(itm.Title) ? "<div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + HttpUtility.HtmlAttributeEncode(_DispLink2 + exitValue) + "' >خروج</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' Target='_blank' href='" + HttpUtility.HtmlAttributeEncode(_DispLink1 + transferValue) + "' >انتقال</a></div>" : "<div style='padding:3px;text-align: center;float:left'><a Target='_blank' class='btnW3scioll' href='" + HttpUtility.HtmlAttributeEncode(_DispLink + joinValue) + "' >جذب</a></div>";
 
                         Literal2.Text = "" +
-                            "<table width='100%' class='tdpersonalinfo'><tr><td class='HuPic'  style='width:100px'>" + _ColumnElement1 + "</td><td class='tdtop' style='vertical-align:top'><table width='100%'><tr><td class='THuTitle'>اسم:</td><td class='HuTitle' style='width:35%'>" +
-                            HttpUtility.HtmlEncode(itm.Title) + "</td><td class='Tphone'>واحد سازمانی:</td><td class='Hunit'  style='width:35%'>" + _ColumnElement5 + "</td></tr><tr><td class='Temail'>آدرس ایمیل:</td><td class='Hemail'>" + _ColumnElement6 + "</td><td class='TPost'>پست سازمانی:</td><td class='HPost'>" + _ColumnElement9 + "</td></tr><tr><td class='Tphone'>تلفن داخلی:</td><td class='Hphone'>" + _ColumnElement7 + "</td><td class='TCode'>کد موقعیت:</td><td class='HCode'>" + _ColumnElement10 + "</td></tr><tr><td  class='tdheightbtn' colspan='4'><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + HttpUtility.HtmlAttributeEncode(_Page + itm.ID) + "' >مشاهده</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + HttpUtility.HtmlAttributeEncode(_PersonalList + itm.ID) + "' >ویرایش</a></div> " + leave + "</td></tr></table></td></tr></table>";
+                            "<table width='100%' class='tdpersonalinfo'><tr><td class='HuPic'  style='width:100px'>" + picture + "</td><td class='tdtop' style='vertical-align:top'><table width='100%'><tr><td class='THuTitle'>اسم:</td><td class='HuTitle' style='width:35%'>" +
+                            HttpUtility.HtmlEncode(itm.Title) + "</td><td class='Tphone'>واحد سازمانی:</td><td class='Hunit'  style='width:35%'>" + unit + "</td></tr><tr><td class='Temail'>آدرس ایمیل:</td><td class='Hemail'>" + email + "</td><td class='TPost'>پست سازمانی:</td><td class='HPost'>" + post + "</td></tr><tr><td class='Tphone'>تلفن داخلی:</td><td class='Hphone'>" + phone + "</td><td class='TCode'>کد موقعیت:</td><td class='HCode'>" + depCode + "</td></tr><tr><td  class='tdheightbtn' colspan='4'><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + HttpUtility.HtmlAttributeEncode(_Page + itm.ID) + "' >مشاهده</a></div><div style='padding:3px;text-align: center;float:left'><a class='btnW3scioll' href='" + HttpUtility.HtmlAttributeEncode(_PersonalList + itm.ID) + "' >ویرایش</a></div> " + leave + "</td></tr></table></td></tr></table>";
                     }
                 }
             }
@@ -251,14 +250,14 @@ namespace RenveNex.OrgCatagory
                 foreach (SPListItem itm in collectionitm)
                 {
 
-                    string _ColumnElement1 = itm["Icon"] != null ? ("<img class='PhotoShow' src='" + HttpUtility.HtmlAttributeEncode(itm["Icon"].ToString()) + "' />") : "<img class='PhotoShow' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
-                    string _ColumnElement5 = HttpUtility.HtmlEncode(itm["Unit"] != null ? itm["Unit"].ToString() : "");
-                    string _ColumnElement6 = HttpUtility.HtmlEncode(itm["Email"] != null ? itm["Email"].ToString() : "");
-                    string _ColumnElement7 = HttpUtility.HtmlEncode(itm["Phone"] != null ? itm["Phone"].ToString() : "");
-                    string _ColumnElement8 = HttpUtility.HtmlEncode(itm["Mobile"] != null ? itm["Mobile"].ToString() : "");
-                    string _ColumnElement9 = HttpUtility.HtmlEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
+                    string picture = itm["Icon"] != null ? ("<img class='PhotoShow' src='" + HttpUtility.HtmlAttributeEncode(itm["Icon"].ToString()) + "' />") : "<img class='PhotoShow' src='/_layouts/15/images/PersonPlaceholder.200x150x32.png'/>";
+                    string unit = HttpUtility.HtmlEncode(itm["Unit"] != null ? itm["Unit"].ToString() : "");
+                    string email = HttpUtility.HtmlEncode(itm["Email"] != null ? itm["Email"].ToString() : "");
+                    string phone = HttpUtility.HtmlEncode(itm["Phone"] != null ? itm["Phone"].ToString() : "");
+                    string mobile = HttpUtility.HtmlEncode(itm["Mobile"] != null ? itm["Mobile"].ToString() : "");
+                    string post = HttpUtility.HtmlEncode(itm["Post"] != null ? itm["Post"].ToString() : "");
                     Literal3.Text += "" +
-                        "<tr class='hoveritem'><td style='display:none'></td><td class='Newsicontd' style='width: 20px;padding: 0px 5px;;text-align:center;'>" + _ColumnElement1 + "</td><td class='ms-vb NewsTitletd' style='padding-left:10px;vertical-align: middle;'><div style='cursor: pointer;' class='tsdviclick' onclick=\"ShowItems('" + itm.ID + "','0')\">" + HttpUtility.HtmlEncode(itm.Title) + "</div></td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement5 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement9 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement6 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement7 + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + _ColumnElement8 + "</td></tr>";
+                        "<tr class='hoveritem'><td style='display:none'></td><td class='Newsicontd' style='width: 20px;padding: 0px 5px;;text-align:center;'>" + picture + "</td><td class='ms-vb NewsTitletd' style='padding-left:10px;vertical-align: middle;'><div style='cursor: pointer;' class='tsdviclick' onclick=\"ShowItems('" + itm.ID + "','0')\">" + HttpUtility.HtmlEncode(itm.Title) + "</div></td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + unit + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + post + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + email + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + phone + "</td><td class='ms-vb NewsDatetd' style=' padding: 0px 10px;vertical-align: middle;'>" + mobile + "</td></tr>";
 
                 }
             }
