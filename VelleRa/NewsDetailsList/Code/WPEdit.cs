@@ -15,12 +15,6 @@ namespace VelleRa.NewsDetailsList.Code
         Microsoft.SharePoint.Mobile.Controls.TextBox txtListGuid;
         Microsoft.SharePoint.Mobile.Controls.Label lblPListGuid;
         Microsoft.SharePoint.Mobile.Controls.TextBox txtPListGuid;
-        /// <summary>
-        /// This label and text box pair is declared but never created or added, so it stays null;
-        /// using it in ApplyChanges or SyncChanges would throw.
-        /// </summary>
-        Microsoft.SharePoint.Mobile.Controls.Label lblPerListGuid;
-        Microsoft.SharePoint.Mobile.Controls.TextBox txtPerListGuid;
         Microsoft.SharePoint.Mobile.Controls.Label lblDispurl;
         Microsoft.SharePoint.Mobile.Controls.TextBox txtDispurl;
         Microsoft.SharePoint.Mobile.Controls.Label lblAttachLink;
